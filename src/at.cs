@@ -1,0 +1,92 @@
+using System;
+
+using System.Windows.Forms;
+using System.Drawing;
+
+
+namespace RalnoTia
+{
+    public static class at
+    {
+        /// <summary>
+        /// This holds only windows made by the single-argument overload. It is cleared on close, so
+        /// later calls never reach a closed form.
+        /// </summary>
+        public static Form lastWaitWindow;
+
+        public static void closeLast() {
+            if (lastWaitWindow != null)
+               lastWaitWindow.Close();
+            lastWaitWindow = null;
+        }
+
+        public static Form NewWaitWindow(string msg)
+        {
+            lastWaitWindow = NewWaitWindow(null, msg);
+            lastWaitWindow.FormClosed += LastWaitWindow_FormClosed;
+            return lastWaitWindow;
+        }
+
+        private static void LastWaitWindow_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            lastWaitWindow = null;
+        }
+
+        public static Form NewWaitWindow(this Form frm, string msg)
+        {
+            System.Windows.Forms.Form waitWindow = new Form()
+            {
+                Name = "frmWaitWindow",
+                Parent = frm,
+                Height = 150,
+                Width = 500,
+                StartPosition = FormStartPosition.CenterScreen,
+                WindowState = FormWindowState.Normal,
+                TopMost = true,
+                FormBorderStyle = FormBorderStyle.None,
+                ShowInTaskbar = false,
+                ShowIcon = false,
+            };
+            waitWindow.Controls.Add(new Label()
+            {
+                Name = "lWaitLabel",
+                BorderStyle = BorderStyle.FixedSingle,
+                Text = msg,
+                Dock = DockStyle.Fill,
+                TextAlign = ContentAlignment.MiddleCenter,
+                ForeColor = System.Drawing.Color.LawnGreen,
+                BackColor = System.Drawing.Color.Black,
+                Font = new System.Drawing.Font("Segoe UI", 14F, System.Drawing.FontStyle.Bold)
+            });
+            // DoEvents lets the window paint before the caller continues with work that blocks the
+            // UI thread.
+            waitWindow.Show();
+            Application.DoEvents();
+            Program.trace(msg);
+            return waitWindow;
+        }
+
+        public static void UpdateLastWaitWindow(string msg) {
+            if (lastWaitWindow != null)
+                lastWaitWindow.UpdateWaitWindow(msg);
+        }
+
+        public static void UpdateWaitWindow(this Form frm, string msg)
+        {
+            // The label is found by the name given in NewWaitWindow. A form without that label is
+            // left unchanged.
+            foreach (System.Windows.Forms.Control ctr in frm.Controls)
+                if (ctr is Label && ctr.Name.Equals("lWaitLabel"))
+                {
+                    var lab = ctr as Label;
+                    // When the text is unchanged, the trace and DoEvents are skipped.
+                    if (!string.Equals(lab.Text, msg))
+                    {
+                        lab.Text = msg;
+                        Program.trace(msg);
+                        Application.DoEvents();
+                    }
+                }
+        }
+    }
+}
