@@ -5,7 +5,7 @@ namespace PelsaNo
     using System.IO;
     using System.Diagnostics;
     using System.Xml.Serialization;
-    using PelsaNo.Zip;
+    using Ionic.Zip;
 
     /// <summary>
     /// A rule that accepts or rejects either a file on disk or a zip entry.

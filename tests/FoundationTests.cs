@@ -1,0 +1,79 @@
+using System.IO;
+using Ionic.Zip;
+using PelsaNo;
+using RalnoTia;
+using RalnoTia.Modules;
+using Xunit;
+
+public class FoundationTests
+{
+    [Fact]
+    public void SettingsWindowKeepsWhatIsSavedBetweenRuns()
+    {
+        string file = Path.Combine(Program.Info.LocalDataPath, "settings.txt");
+        string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+        try
+        {
+            using (var f = new frmSettings())
+            {
+                f.Show();
+                f.nTotoPrice.Value = 2.5m;
+                f.nComPort.Value = 3;
+                f.cbNewTerminal.Checked = false;
+                f.tMessagesUrl.Text = "http://127.0.0.1:8765/";
+                f.bSave.PerformClick();
+            }
+            frmSettings.TotoPrice = 0; frmSettings.COMPortIndex = 0; frmSettings.isNewTerminal = true; frmSettings.MessagesUrl = "";
+            Program.LoadSettings();
+            Assert.Equal(2.5f, frmSettings.TotoPrice);
+            Assert.Equal(3, frmSettings.COMPortIndex);
+            Assert.False(frmSettings.isNewTerminal);
+            Assert.Equal("http://127.0.0.1:8765/", frmSettings.MessagesUrl);
+        }
+        finally
+        {
+            if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
+            frmSettings.isNewTerminal = true;
+        }
+    }
+
+    [Fact]
+    public void LicenceRefusesOnACleanProfileWithNoKey()
+    {
+        Assert.False(Plug.CheckForKey());
+        Assert.False(Plug.UpdateRemaingDays());
+        Assert.Equal(0, Plug.readTerminal());
+    }
+
+    [Fact]
+    public void ToIntReadsHexGroupedAndGivesTheDefaultForNonNumbers()
+    {
+        Assert.Equal(0x101, "0x101".toInt());
+        Assert.Equal(1024, "1,024".toInt());
+        Assert.Equal(7, "--".toInt(7));
+        Assert.Equal(1, "".toInt(defaultValue: 1));
+    }
+
+    [Fact]
+    public void ZipListsAndReadsEntriesInFolders()
+    {
+        string path = Path.GetTempFileName();
+        using (var z = new ZipFile())
+        {
+            z.AddEntry("diamond.txt", "top");
+            z.AddEntry("Toto/123/02D01T-1_4.txt", "AB\nCD");
+            z.AddEntry("Toto/123/03D00T-1_8.txt", "x");
+            z.AddEntry("Toto/WithConditions/02D00T01R02N-3.txt", "y");
+            z.Save(path);
+        }
+        using (var zip = new atZip(path, 5))
+        {
+            Assert.Equal(new[] { "Toto/123/02D01T-1_4.txt", "Toto/123/03D00T-1_8.txt" }, zip.ListFiles("Toto\\123", "??D??T-*.txt", false));
+            Assert.Single(zip.ListFiles("Toto", "*N-*.txt", true));
+            Assert.Empty(zip.ListFiles("Toto", "*N-*.txt", false));
+            Assert.Equal("AB\nCD", zip.ReadString("Toto\\123\\02D01T-1_4.txt"));
+            Assert.Null(zip.ReadString("Toto/none.txt"));
+        }
+        File.Delete(path);
+    }
+}
