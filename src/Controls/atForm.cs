@@ -29,6 +29,18 @@ namespace RalnoTia.Controls
         [DefaultValue(1)]
         public int BorderSize { get { return borderSize; } set { borderSize = value; Invalidate(); } }
 
+        // The designers laid the windows out in pixels for the font they measured (AutoScaleDimensions).
+        // Under Mono that font is replaced by one that measures smaller, which would shrink every
+        // window until its labels no longer fit their text; there the layout stays as designed.
+        static readonly bool onMono = System.Type.GetType("Mono.Runtime") != null;
+        protected override bool ScaleChildren => !onMono && base.ScaleChildren;
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            if (!onMono)
+                base.ScaleControl(factor, specified);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
