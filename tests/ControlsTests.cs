@@ -13,6 +13,9 @@ using BS = RalnoTia.Controls.winnerTable.ButtonState;
 /// <summary>The shared owner-drawn controls, driven with real pointer events (xdotool) under Xvfb.</summary>
 public class ControlsTests
 {
+    static bool Pump(Func<bool> until, int ms = 3000) => UI.Pump(until, ms);
+    static void Mouse(Control c, Point p, int button = 0) => UI.Mouse(c, p, button);
+
     static Form Host(Control c, int w, int h)
     {
         var f = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), ClientSize = new Size(w, h) };
@@ -21,27 +24,6 @@ public class ControlsTests
         f.Show();
         Pump(() => false, 300);
         return f;
-    }
-
-    static bool Pump(Func<bool> until, int ms = 3000)
-    {
-        var sw = Stopwatch.StartNew();
-        while (sw.ElapsedMilliseconds < ms)
-        {
-            Application.DoEvents();
-            if (until()) return true;
-            Thread.Sleep(10);
-        }
-        return until();
-    }
-
-    /// <summary>Moves the pointer to p in c and, when button is 1 or 3, clicks it there.</summary>
-    static void Mouse(Control c, Point p, int button = 0)
-    {
-        var s = c.PointToScreen(p);
-        using (var x = Process.Start(new ProcessStartInfo("xdotool", $"mousemove {s.X} {s.Y}" + (button > 0 ? $" click {button}" : "")) { UseShellExecute = false }))
-            x.WaitForExit(5000);
-        Pump(() => false, 150);
     }
 
     static winnerTable Table(int count, int columns, int rows, int skip, bool toggle)

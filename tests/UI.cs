@@ -1,0 +1,64 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+/// <summary>Drives windows as a user does under Xvfb: real pointer events (xdotool) and answers to modal windows.</summary>
+static class UI
+{
+    // A window manager, where one is installed, so that minimizing a window really happens.
+    static readonly Process windowManager = StartWindowManager();
+
+    static Process StartWindowManager()
+    {
+        try
+        {
+            var p = Process.Start(new ProcessStartInfo("openbox") { UseShellExecute = false, RedirectStandardError = true });
+            Thread.Sleep(500);
+            return p;
+        }
+        catch (System.ComponentModel.Win32Exception) { return null; }
+    }
+
+    public static bool Pump(Func<bool> until, int ms = 3000)
+    {
+        var sw = Stopwatch.StartNew();
+        while (sw.ElapsedMilliseconds < ms)
+        {
+            Application.DoEvents();
+            if (until()) return true;
+            Thread.Sleep(10);
+        }
+        return until();
+    }
+
+    /// <summary>Moves the pointer to p in c (its centre by default) and, when button is 1 or 3, clicks it there.</summary>
+    public static void Mouse(Control c, Point? p = null, int button = 0, bool wait = true)
+    {
+        var s = c.PointToScreen(p ?? new Point(c.Width / 2, c.Height / 2));
+        var x = Process.Start(new ProcessStartInfo("xdotool", $"mousemove {s.X} {s.Y}" + (button > 0 ? $" click {button}" : "")) { UseShellExecute = false });
+        if (!wait) return;
+        x.WaitForExit(5000);
+        x.Dispose();
+        Pump(() => false, 150);
+    }
+
+    public static void Click(Control c) => Mouse(c, null, 1);
+
+    /// <summary>Once a window of type T opens (a modal one too), runs answer on it; gives up after ms.</summary>
+    public static void WhenOpen<T>(Action<T> answer, int ms = 10000) where T : Form
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        var sw = Stopwatch.StartNew();
+        timer.Tick += (s, e) =>
+        {
+            var f = Application.OpenForms.OfType<T>().FirstOrDefault(w => w.Visible);
+            if (f == null && sw.ElapsedMilliseconds < ms) return;
+            timer.Dispose();
+            if (f != null) answer(f);
+        };
+        timer.Start();
+    }
+}
