@@ -553,13 +553,13 @@ namespace RalnoTia
             int forms = 0,
                 multi2;
 
-            // A 6-number form holds 14 rows, so 20 rows need 20 / 14 + 1 = 2 forms. Other form
-            // types count one row per form.
+            // A 6-number form holds 14 printed lines (a row per strong number), so 20 lines need
+            // (20 + 13) / 14 = 2 forms. Other form types count one row per form.
             if (numForms > 0)
             {
                 if (numGames == 6)
                 {
-                    forms = (numForms / 14 + 1); 
+                    forms = (numForms * multi + 13) / 14; 
                 }
                 else
                 {
@@ -617,12 +617,13 @@ namespace RalnoTia
 
             if (summary || preview || Send || Check)
             {
-                // Price and counter use the totals computed above. Errors from ProcessFile become
+                // Price and counter use the totals computed above; the counter is staged before
+                // ProcessFile, whose print window applies it. Errors from ProcessFile become
                 // a message box instead of escaping the click handler.
                 try
                 {
-                    ProcessFile(lottoMatrix, lottoStrongs, txtFileName, strType, numGames, this.tDouble.Checked(0), summary, preview, Check, Send);
                     PelsaNo.Plug.ReadyAppCounter(1, multi * numForms * strQty);
+                    ProcessFile(lottoMatrix, lottoStrongs, txtFileName, strType, numGames, this.tDouble.Checked(0), summary, preview, Check, Send);
                 }
                 catch (Exception ex)
                 {
@@ -835,8 +836,8 @@ namespace RalnoTia
                 return;
             }
 
-            // numeroa is the upper bound for each table entry.
-            var numeroa = arrComplemnts.Length + arrRemoves.Length;
+            // numeroa is the upper bound for each table entry: entries index the plain numbers.
+            var numeroa = arrRemoves.Length;
 
             var file_strongsCount = 0;
 
@@ -1366,7 +1367,7 @@ namespace RalnoTia
         /// <summary>
         /// Builds the relative path and name prefix of a reduction table. Example: 12 plain
         /// numbers, no fixed ones, a 6-number form and scheme 1 (w 6) give l = 6 and x = 6 - 1 = 5,
-        /// so the result is "6\1\l061265-". The caller appends "*.txt", and the part after the dash
+        /// so the result is "6\1\l061265-" (with the system's separator). The caller appends "*.txt", and the part after the dash
         /// holds the row count.
         /// </summary>
         private static string generateFileName(int num, int fNum, int games, int reductions, int w)
@@ -1378,7 +1379,7 @@ namespace RalnoTia
             var x = w == 6 ? (l > 6 ? 6 : l) - reductions : w;
 
             var siz = l.ToString(CultureInfo.InvariantCulture);
-            var dir = "\\";
+            var dir = Path.DirectorySeparatorChar.ToString();
             // w 2 stands for the "6=6" scheme and is written as "66" in both the folder and the
             // name. w 5, 4 and 3 give "55", "44" and "33".
             var reds = (w == 6 ? reductions.ToString(CultureInfo.InvariantCulture) : w == 2 ? "66" : (w.ToString(CultureInfo.InvariantCulture) + w.ToString(CultureInfo.InvariantCulture)));

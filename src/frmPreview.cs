@@ -97,12 +97,12 @@ namespace RalnoTia
             }
         }
 
-        // Handle keys up
+        // Handle keys up (Back and Return already turned the page on key down)
         private void frmPreview_KeyUp(object sender, KeyEventArgs e)
         {
             if (!e.Handled)
             {
-                if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Next || e.KeyCode == Keys.Down || e.KeyCode == Keys.Back || e.KeyCode == Keys.BrowserBack)
+                if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Next || e.KeyCode == Keys.Down)
                 {
                     bPrev_Click(null, null);
                     e.Handled = true;
@@ -112,7 +112,7 @@ namespace RalnoTia
 
             if (!e.Handled)
             {
-                if (e.KeyCode == Keys.Right || e.KeyCode == Keys.Prior || e.KeyCode == Keys.Up || e.KeyCode == Keys.Return)
+                if (e.KeyCode == Keys.Right || e.KeyCode == Keys.Prior || e.KeyCode == Keys.Up)
                 {
                     bNext_Click(null, null);
                     e.Handled = true;

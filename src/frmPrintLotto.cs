@@ -48,18 +48,20 @@ namespace RalnoTia
             StartPosition = FormStartPosition.CenterScreen;
             Font = new Font("Segoe UI", 10F);
 
-            lSummary = new Label { Location = new Point(12, 12), Size = new Size(536, 48), Font = new Font("Segoe UI", 12F, FontStyle.Bold) };
+            lSummary = new Label { Name = "lSummary", Location = new Point(12, 12), Size = new Size(536, 48), Font = new Font("Segoe UI", 12F, FontStyle.Bold) };
             tForms = new TextBox
             {
+                Name = "tForms",
                 Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Vertical,
                 Location = new Point(12, 64), Size = new Size(536, 470), BackColor = Color.White, ForeColor = Color.Black,
             };
-            bPrint = new Button { Text = "הדפס", Size = new Size(100, 34), Location = new Point(330, 550), BackColor = Color.DarkGreen };
-            bClose = new Button { Text = "יציאה", Size = new Size(100, 34), Location = new Point(130, 550), BackColor = Color.DarkRed };
+            bPrint = new Button { Name = "bPrint", Text = "הדפס", Size = new Size(100, 34), Location = new Point(330, 550), BackColor = Color.DarkGreen };
+            bClose = new Button { Name = "bClose", Text = "יציאה", Size = new Size(100, 34), Location = new Point(130, 550), BackColor = Color.DarkRed };
             bPrint.Click += bPrint_Click;
             bClose.Click += (s, e) => Close();
             Controls.AddRange(new Control[] { lSummary, tForms, bPrint, bClose });
             CancelButton = bClose;
+            Shown += (s, e) => bPrint.Focus();
         }
 
         public int FormsCount => (SetsOfNums.Count + RowsPerFrom - 1) / RowsPerFrom;
@@ -125,22 +127,21 @@ namespace RalnoTia
             Close();
         }
 
-        /// <summary>Draws one form a page: its title, options and rows, right-aligned from the right margin.</summary>
+        /// <summary>Draws one form a page: its title, options and rows, from the left margin down.</summary>
         void PrintForm(object sender, PrintPageEventArgs e)
         {
             var g = e.Graphics;
-            var rtl = new StringFormat(StringFormatFlags.DirectionRightToLeft);
-            float x = e.MarginBounds.Right, y = e.MarginBounds.Top;
+            float x = e.MarginBounds.Left, y = e.MarginBounds.Top;
             using (var bold = new Font("Segoe UI", 14, FontStyle.Bold))
             using (var font = new Font("Segoe UI", 12))
             {
-                g.DrawString(Title, bold, Brushes.Black, x, y, rtl);
+                g.DrawString(Title, bold, Brushes.Black, x, y);
                 y += bold.GetHeight(g) * 1.5f;
-                g.DrawString(Options, font, Brushes.Black, x, y, rtl);
+                g.DrawString(Options, font, Brushes.Black, x, y);
                 y += font.GetHeight(g) * 1.5f;
                 foreach (string line in FormLines(nextForm))
                 {
-                    g.DrawString(line, line.EndsWith(":") ? bold : font, Brushes.Black, x, y, rtl);
+                    g.DrawString(line, line.EndsWith(":") ? bold : font, Brushes.Black, x, y);
                     y += font.GetHeight(g) * 1.3f;
                 }
             }

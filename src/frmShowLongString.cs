@@ -26,6 +26,7 @@ namespace RalnoTia
 
             tText = new TextBox
             {
+                Name = "tText",
                 Multiline = true,
                 ReadOnly = true,
                 WordWrap = false,
@@ -37,7 +38,7 @@ namespace RalnoTia
                 ForeColor = Color.Black,
                 Text = text,
             };
-            bClose = new Button { Text = "יציאה", Size = new Size(100, 34), Location = new Point(270, 512), BackColor = Color.DarkRed, Anchor = AnchorStyles.Bottom };
+            bClose = new Button { Name = "bClose", Text = "יציאה", Size = new Size(100, 34), Location = new Point(270, 512), BackColor = Color.DarkRed, Anchor = AnchorStyles.Bottom };
             bClose.Click += (s, e) => Close();
             Controls.AddRange(new Control[] { tText, bClose });
             CancelButton = bClose;
