@@ -9,7 +9,7 @@ using RalnoTia.Modules.Games;
 namespace RalnoTia
 {
     using RalnoTia.Controls;
-    using RalnoTia.Modules.TotoData;
+    using static RalnoTia.Modules.TotoData;
 
     public partial class frmSendTotoForms : atForm
     {

@@ -1814,7 +1814,7 @@ namespace RalnoTia.Modules
             try
             {
                 List<Combination> res = new List<Combination>();
-                string[] files = atData.GetFiles("Toto\\123", "??D??T-*.txt");
+                string[] files = atData.GetFiles(Path.Combine("Toto", "123"), "??D??T-*.txt");
 
                 if (files.Length == 0)
                 {
@@ -1917,7 +1917,7 @@ namespace RalnoTia.Modules
             try
             {
                 List<Combination> res = new List<Combination>();
-                string[] files = atData.GetFiles("Toto\\WithConditions", "??D??T??R??N-*.txt");
+                string[] files = atData.GetFiles(Path.Combine("Toto", "WithConditions"), "??D??T??R??N-*.txt");
 
                 if (files.Length == 0)
                 {

@@ -112,7 +112,7 @@ namespace RalnoTia.Modules
                 // Every load starts from empty lists and new rounds, so nothing from an earlier
                 // load remains.
                 totoRounds = new List<TotoRound>();
-                xmlHelper.enumRounds(@"https://affiliates-xml.winner.co.il/xmls/TotoAllActiveRounds.xml",
+                xmlHelper.enumRounds(frmSettings.FeedsUrl + "TotoAllActiveRounds.xml",
                     ref totoRounds);
 
                 totoRound14 = new TotoRound();
@@ -129,10 +129,10 @@ namespace RalnoTia.Modules
 
                 var round = findRound(date);
 
-                var r = xmlHelper.enumGames(@"https://affiliates-xml.winner.co.il/xmls/TotoWorld" + round + ".xml",
+                var r = xmlHelper.enumGames(frmSettings.FeedsUrl + "TotoWorld" + round + ".xml",
                     ref Games15, ref totoRound15, 15);
 
-                r = xmlHelper.enumGames(@"https://affiliates-xml.winner.co.il/xmls/Toto16plus1" + round + ".xml",
+                r = xmlHelper.enumGames(frmSettings.FeedsUrl + "Toto16plus1" + round + ".xml",
                     ref Games16, ref totoRound16, 16);
 
                 // Falls back to the round found by date, without its leading underscore: "_123"
