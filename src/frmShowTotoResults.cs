@@ -291,7 +291,7 @@ namespace RalnoTia
             
             // While a result filter is active, this keeps stepping in the direction of travel
             // until it reaches a form with a winning column. Running past the end, or stepping
-            // back onto 0, stops at form 0 and shows it.
+            // back onto or below 0, stops at form 0 and shows it.
             if(filteredForms != null && filteredForms.Count > 0) //ok - there are filters - jump to the next filtered from
             {
                 while (startIndex < forms.Count)
@@ -300,12 +300,13 @@ namespace RalnoTia
                         break; //continue to print this form
 
                     startIndex += increment;
-                    if (startIndex >= forms.Count || startIndex == 0) //nothing left
+                    if (startIndex >= forms.Count || startIndex <= 0) //nothing left
                     {
                         startIndex = 0;
                         break; //continue to print it
                     }
                 }
+                tb.Value = startIndex;
             }
 
             TotoData.FormOfColumns f = forms[startIndex];

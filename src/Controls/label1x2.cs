@@ -79,6 +79,14 @@ namespace RalnoTia.Controls
             modeResult = false;
         }
 
+        // Under Mono a larger font inherited from the parent (the check window's) grows the boxes
+        // themselves, as .NET does not, and pushes them under the row numbers.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                base.ScaleControl(factor, specified);
+        }
+
 
         bool displaySelection = true;
         /// <summary>
