@@ -139,10 +139,13 @@ namespace RalnoTia
             return Send(out formNumbers, "WINNER", fields.ToArray());
         }
 
-        /// <summary>A Toto line holds home, draw and away in its three low nibbles (see label1x2).</summary>
+        /// <summary>
+        /// A Toto line holds "1" in its low nibble, "X" in the next and "2" in the third, as the Toto
+        /// windows enter them (the columns' "2 x 1" header, the check window's keys, the file import).
+        /// </summary>
         static string TotoLineMarks(int line)
         {
-            return Marks(((line & 0xF00) != 0 ? 1 : 0) + ((line & 0x0F0) != 0 ? 16 : 0) + ((line & 0x00F) != 0 ? 32 : 0));
+            return Marks(((line & 0x00F) != 0 ? 1 : 0) + ((line & 0x0F0) != 0 ? 16 : 0) + ((line & 0xF00) != 0 ? 32 : 0));
         }
 
         internal static string Marks(int flags)

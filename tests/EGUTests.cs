@@ -75,10 +75,10 @@ public class EGUTests : IDisposable
         Assert.True(t.sendTotoBets(out code, EGUCommunicator.gameTypes.Xsec_16, new List<int[]> { special }));
         Assert.True(Until(() => t.Acknowledged, 5000));
         t.Close();
-        const string lines = "1,X,2,1,1,X,2,2,1,X,1,2,X,1,2,1";
+        const string lines = "2,X,1,2,2,X,1,1,2,X,2,1,X,2,1,2";
         Assert.True(Until(() => accepted.Count == 2, 2000));
         Assert.Equal($"form 1: TOTO Sec_16 {lines} {lines}", accepted[0]);
-        Assert.Equal("form 2: TOTO Xsec_16 1X2,1X" + lines.Substring(3), accepted[1]);
+        Assert.Equal("form 2: TOTO Xsec_16 1X2,X2" + lines.Substring(3), accepted[1]);
     }
 
     [Fact]
