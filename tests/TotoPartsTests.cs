@@ -219,13 +219,8 @@ public class TotoPartsTests
 
         Press(Find<Control>(f, "bPrint"));
         Assert.True(f.IsDisposed);
-        string pdf = null;
-        Assert.True(UI.Pump(() => (pdf = Directory.Exists(pdfDir) ? Directory.GetFiles(pdfDir, "*.pdf").Except(before).FirstOrDefault() : null) != null, 60000));
-        Thread.Sleep(1000);
-        var text = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-        string printed = text.StandardOutput.ReadToEnd();
-        text.WaitForExit(10000);
-        Assert.Contains("(16) Home", printed);
+        // Other prints may land beside it: the sheet's PDF is the new one that holds its lines.
+        Assert.True(UI.Pump(() => Directory.Exists(pdfDir) && Directory.GetFiles(pdfDir, "*.pdf").Except(before).Any(pdf => PdfText(pdf).Contains("(16) Home")), 60000));
     }
 
     [Fact]
@@ -244,7 +239,9 @@ public class TotoPartsTests
         terminal.BeginErrorReadLine();
         frmSettings.PortName = dir + "/pc";
         var answer = new System.Windows.Forms.Timer { Interval = 200 };
-        answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(w => w.GetType().Name == "MessageBoxForm").ToList().ForEach(w => w.Close());
+        var giveUp = Stopwatch.StartNew();
+        answer.Tick += (s, e) => Application.OpenForms.Cast<Form>()
+            .Where(w => w.GetType().Name == "MessageBoxForm" || (w is frmSendTotoForms && giveUp.ElapsedMilliseconds > 60000)).ToList().ForEach(w => w.Close());
         try
         {
             var lines = Fill(SevenRedDoubles);
@@ -272,6 +269,16 @@ public class TotoPartsTests
             foreach (var p in new[] { terminal, socat })
                 if (!p.HasExited) { p.Kill(); p.WaitForExit(2000); }
             Directory.Delete(dir, true);
+        }
+    }
+
+    static string PdfText(string pdf)
+    {
+        using (var p = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+        {
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit(10000);
+            return text;
         }
     }
 
