@@ -215,6 +215,18 @@ public class WinnerTests : IDisposable
         Assert.True(UI.Pump(printed, 30000), "no price list PDF in " + pdfs);
     }
 
+    [Fact]
+    public void MinimizeAndCloseButtons()
+    {
+        var f = Open();
+        UI.Click(f.bMinimize);
+        Assert.Equal(FormWindowState.Minimized, f.WindowState);
+        f.WindowState = FormWindowState.Normal;
+        UI.Pump(() => false, 300);
+        UI.Click(f.bClose);
+        Assert.True(UI.Pump(() => f.IsDisposed, 2000));
+    }
+
     /// <summary>The terminal stand-in on a socat pty pair, as in EGUTests.</summary>
     sealed class Terminal : IDisposable
     {
