@@ -171,8 +171,8 @@ public class WinnerTests : IDisposable
             Assert.Equal(new[] { 1, 3, 7, 9, 11 }, f.chosen.Select(g => g.IdAsInt));
             Assert.Equal("4 - 3  =  4", f.system.ToString());
             Assert.Contains("3 טפסים, מחיר ₪4", f.lTotal.Text);
-            // Three and four chosen games have no tables in Data/Winner; the code says so.
-            Assert.Contains("בתיקיית הנתונים חסרים קבצי ווינר Count = 3", boxes);
+            // Every count on the way to five games has its tables, so no box complains.
+            Assert.Empty(boxes);
         }
     }
 
