@@ -770,10 +770,12 @@ namespace RalnoTia
 
 
         /// <summary>
-        /// Closes directly, without the confirmation that closeFormQuery asks for.
+        /// Stops sending and closes directly, without the confirmation that closeFormQuery asks for.
         /// </summary>
         private void bStop_Click(object sender, EventArgs e)
         {
+            tProcess.Enabled = false;
+            if (Terminal != null) { Terminal.Close(); Terminal = null; }
             Close();
         }
 

@@ -84,6 +84,8 @@ namespace RalnoTia
         private void frmMillionaire_Load(object sender, EventArgs e)
         {
             CleanData();
+            // Clean raises no SelectionChanged on an empty grid, so the display is filled here.
+            tSelections_Changed(null, null);
             bClean.UnFocus();
         }
 
@@ -299,7 +301,7 @@ namespace RalnoTia
                     {
                         // The counter receives the total price computed above, before the send
                         // dialog opens.
-                        PelsaNo.Plug.incrementAppCounter(Request: 2, Amount: sum);
+                        PelsaNo.Plug.incrementAppCounter(2, sum);
 
                         frmSendMillionaireForms frm = new frmSendMillionaireForms(toSend, games);
                         frm.ShowDialog();
