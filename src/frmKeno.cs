@@ -374,8 +374,11 @@ namespace RalnoTia
             else
             {
                 tPrices.ForeColor = Color.Magenta;
-                tPrices.Clean(winnerTable.ButtonState.Checked | winnerTable.ButtonState.SpChecked | winnerTable.ButtonState.Hovered);
-                tPrices.SetButtonChecked(0);
+                if (sender != cbRepeat)
+                {
+                    tPrices.Clean(winnerTable.ButtonState.Checked | winnerTable.ButtonState.SpChecked | winnerTable.ButtonState.Hovered);
+                    tPrices.SetButtonChecked(0);
+                }
                 cbRepeat.Items.AddRange(new object[] { 5, 6, 7, 8, 9, 10,12,24,36,48,60,70,90});
             }
             // Stake or repeat may have changed, so totals are recomputed for the current choice.
