@@ -44,7 +44,7 @@ namespace RalnoTia
                 {
                     if (t0.PriceVal > 0)
                     {
-                        formOfColumns.AddRange(Modules.TotoData.calculateListOfForms(totoData, t0.Game, t0.Lines, t0.ShitaNum));
+                        formOfColumns.AddRange(Modules.TotoData.calculateListOfForms(totoData, t0.Game, t0.Lines, t0.ShitaNum, null, null));
                     }
                 }
                 else
@@ -58,13 +58,13 @@ namespace RalnoTia
                             // A column with no singles, doubles or triples marked adds no forms.
                             if (nums.doubles + nums.triples + nums.singles > 0)
                             {
-                                formOfColumns.AddRange(Modules.TotoData.calculateListOfForms(totoData, column.Game, column.Lines, column.ShitaNum));
+                                formOfColumns.AddRange(Modules.TotoData.calculateListOfForms(totoData, column.Game, column.Lines, column.ShitaNum, null, null));
                             }
                         }
                     }
                     if (formOfColumns.Count == 0 && t0.PriceVal > 0)
                     {
-                        formOfColumns.AddRange(Modules.TotoData.calculateListOfForms(totoData, t0.Game, t0.Lines, t0.ShitaNum));
+                        formOfColumns.AddRange(Modules.TotoData.calculateListOfForms(totoData, t0.Game, t0.Lines, t0.ShitaNum, null, null));
                     }
                 }
             }
@@ -79,7 +79,7 @@ namespace RalnoTia
                     // When breaking, the filtered forms are requested unjoined and split at the
                     // next step. When merging, they are joined and returned here, so BreakForms is
                     // skipped.
-                    formOfColumns = Modules.TotoData.getFormsOfColumns(frmTotoStats.filterColumns(formOfColumns, this.statParams), t0.Game, !break_forms);
+                    formOfColumns = Modules.TotoData.getFormsOfColumns(frmTotoStats.filterColumns(formOfColumns, this.statParams), t0.Game, !break_forms, true);
                     if (false == break_forms) return Modules.TotoData.JoinForms(formOfColumns);
                 }
                 if (break_forms) { return Modules.TotoData.BreakForms(formOfColumns); }
@@ -157,7 +157,7 @@ namespace RalnoTia
                     frm.ShowDialog();
                     // Clearing happens only after the send dialog closes and only if the user
                     // confirms. Clearing also resets the statistics filter.
-                    if (frmMsgBox.Ask("למחוק את הטורים שנשלחו ?"))
+                    if (frmMsgBox.Ask("למחוק את הטורים שנשלחו ?", "כן", "לא"))
                         bCleanAll_Click(null, null);
                 }
                 catch { at.closeLast(); }
@@ -746,6 +746,7 @@ namespace RalnoTia
         private void swStat_Click(object sender, EventArgs e)
         {
             swStat.Checked = !swStat.Checked;
+            if (!swStat.Checked && null != statParams) statParams.enabled = false;
             // A null sender only toggles the switch and does not open the statistics dialog.
             if (swStat.Checked && null != sender)
                 bStats_Click(sender, e);
