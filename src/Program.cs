@@ -19,6 +19,30 @@ namespace RalnoTia
         public static int tnaiFrom;
         public static int tnaiUntil;
 
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            string logDir = Path.Combine(Info.LocalDataPath, "Logs");
+            Directory.CreateDirectory(logDir);
+            Modules.MyTraceListener.Init(logDir);
+            trace(Info.Product + " " + Info.VersionText + " starting");
+            LoadSettings();
+            if (args.Length > 0 && args[0] == "resetplug")
+            {
+                PelsaNo.Plug.cleanPlugMemory();
+                return;
+            }
+            Application.EnableVisualStyles();
+            fWait = at.NewWaitWindow("טוען רישיון...");
+            NoPlug = !PelsaNo.Plug.CheckForKey();
+            if (NoPlug || !PelsaNo.Plug.UpdateRemaingDays())
+                new frmRegPlug().ShowDialog();
+            PelsaNo.Plug.runCyclicVerification(600);
+            fWait.Close();
+            fWait = null;
+            Application.Run(new frmMain());
+        }
+
         static string SettingsFile => Path.Combine(Info.LocalDataPath, "settings.txt");
 
         public static void trace(string msg)

@@ -117,7 +117,7 @@ namespace RalnoTia {
 		/// Otherwise every form call goes through Invoke, and the caller gets a message box if the
 		/// request type was not handled.
 		/// </summary>
-		internal static bool OpenRequest(string type, string content) {
+		internal static bool OpenRequest(string type, string content = null) {
 			if (frmMainThis == null) return false;
 			bool ret = false;
 			switch(type) {

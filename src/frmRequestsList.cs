@@ -113,8 +113,8 @@ namespace RalnoTia
             // The list is cleared before the new check, so rows added by the check are not
             // appended to the old ones.
             lReqs.Items.Clear();
-            serverDownloader.ResetProcessed();
-            serverDownloader.CheckContent();
+            serverDownloader?.ResetProcessed();
+            serverDownloader?.CheckContent();
         }
 
         private void frmRequestsList_Load(object sender, EventArgs e)

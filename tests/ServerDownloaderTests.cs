@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using RalnoTia;
 using Xunit;
 
@@ -101,5 +102,37 @@ public class ServerDownloaderTests : IDisposable
             }
         }
         finally { silent.Stop(); }
+    }
+    [Fact]
+    public void MessagesWindowListsPreviewsDeletesAndRefreshes()
+    {
+        Drop(12345, "p0_toto_4711_23_01_15_10_30.json", "{\"sets\":[]}");
+        Drop(12345, "p0_toto_4712_23_01_16_11_45.json", "{\"sets\":[{\"id\":0}]}");
+        using (var d = new ServerDownloader(12345))
+        using (var list = new frmRequestsList(d))
+        {
+            // As the main menu joins them: each new item is downloaded and added to the list.
+            d.NewItem += (s, item) => list.AddItem(item, ServerDownloader.Download(item, false, false));
+            list.Show();
+            var rows = (ListView)list.Controls.Find("lReqs", true).Single();
+            Assert.True(UI.Pump(() => rows.Items.Count == 2, 8000), "list");
+            Assert.Equal("טוטו", rows.Items[0].Text);
+
+            string shown = null;
+            UI.WhenOpen<Form>(box => { shown = box.Text; box.Close(); }, which: box => box.GetType().Name == "MessageBoxForm");
+            UI.Click(list.Controls.Find("bPreview", true).Single());
+            Assert.True(UI.Pump(() => shown != null), "preview");
+
+            UI.WhenOpen<frmMsgBox>(ask => ask.DialogResult = DialogResult.OK);
+            rows.Items[0].Selected = true;
+            string gone = rows.Items[0].SubItems[5].Text;
+            UI.Pump(() => false, 500);
+            UI.Click(list.Controls.Find("bRemove", true).Single());
+            Assert.True(UI.Pump(() => !File.Exists(Path.Combine(root, "12345", gone))), "delete");
+
+            UI.Pump(() => false, 500);
+            UI.Click(list.Controls.Find("bRefresh", true).Single());
+            Assert.True(UI.Pump(() => rows.Items.Count == 1 && rows.Items[0].SubItems[5].Text != gone, 8000), "refresh");
+        }
     }
 }

@@ -47,14 +47,14 @@ static class UI
 
     public static void Click(Control c) => Mouse(c, null, 1);
 
-    /// <summary>Once a window of type T opens (a modal one too), runs answer on it; gives up after ms.</summary>
-    public static void WhenOpen<T>(Action<T> answer, int ms = 10000) where T : Form
+    /// <summary>Once a window of type T (that fits which) opens, a modal one too, runs answer on it; gives up after ms.</summary>
+    public static void WhenOpen<T>(Action<T> answer, int ms = 10000, Func<T, bool> which = null) where T : Form
     {
         var timer = new System.Windows.Forms.Timer { Interval = 100 };
         var sw = Stopwatch.StartNew();
         timer.Tick += (s, e) =>
         {
-            var f = Application.OpenForms.OfType<T>().FirstOrDefault(w => w.Visible);
+            var f = Application.OpenForms.OfType<T>().FirstOrDefault(w => w.Visible && (which == null || which(w)));
             if (f == null && sw.ElapsedMilliseconds < ms) return;
             timer.Dispose();
             if (f != null) answer(f);

@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using RalnoTia;
+using Xunit;
+
+/// <summary>The start, the main menu and what it opens, with no licence on this machine (a clean profile).</summary>
+public class ShellTests
+{
+    static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true).Single();
+
+    static void CloseAll<T>() where T : Form
+    {
+        foreach (var f in Application.OpenForms.OfType<T>().ToList()) f.Close();
+    }
+
+    static frmMain Menu()
+    {
+        var m = new frmMain();
+        m.Show();
+        UI.Pump(() => false, 300);
+        CloseAll<frmVersion>();
+        return m;
+    }
+
+    [Fact]
+    public void StartOpensRegistrationFirstThenTheMenuWithTheVersion()
+    {
+        bool registration = false;
+        string version = null;
+        UI.WhenOpen<frmRegPlug>(r => { registration = true; r.Close(); });
+        UI.WhenOpen<frmMain>(m =>
+        {
+            version = Find<Label>(m, "lVersion").Text;
+            CloseAll<frmVersion>();
+            m.Close();
+        }, 30000);
+        Program.Main(new string[0]);
+        Assert.True(registration);
+        Assert.True(Program.NoPlug);
+        Assert.Contains(Program.Info.VersionText, version);
+    }
+
+    [Fact]
+    public void RegistrationShowsNoLicenceAndRefusesAWrongPassword()
+    {
+        using (var r = new frmRegPlug())
+        {
+            r.Show();
+            UI.Pump(() => false, 200);
+            Assert.Equal("", Find<TextBox>(r, "terminal").Text);
+            Find<TextBox>(r, "password").Text = "123456";
+            UI.Click(Find<Button>(r, "button3"));
+            Assert.False(Find<Button>(r, "button1").Visible);
+            Assert.Equal("", Find<TextBox>(r, "password").Text);
+        }
+    }
+
+    [Fact]
+    public void GameButtonsOpenNothingWithoutALicence()
+    {
+        using (var m = Menu())
+        {
+            int open = Application.OpenForms.Count;
+            foreach (var b in new[] { "bToto", "bLotto", "glassButton3", "glassButton4", "glassButton6", "bKeno" })
+                UI.Click(Find<Control>(m, b));
+            Assert.Equal(open, Application.OpenForms.Count);
+        }
+    }
+
+    [Fact]
+    public void SettingsOpenFromTheMenuAndKeepWhatIsSaved()
+    {
+        string file = Path.Combine(Program.Info.LocalDataPath, "settings.txt");
+        string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+        try
+        {
+            using (var m = Menu())
+            {
+                UI.WhenOpen<frmSettings>(s => { s.nLottoPrice.Value = 4.5m; s.bSave.PerformClick(); });
+                UI.Click(Find<Control>(m, "bSettings"));
+            }
+            frmSettings.LottoPrice = 0;
+            Program.LoadSettings();
+            Assert.Equal(4.5f, frmSettings.LottoPrice);
+        }
+        finally
+        {
+            if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
+            frmSettings.LottoPrice = 3f;
+        }
+    }
+
+    [Fact]
+    public void VersionWindowOpensFromTheLabelAndItsBoxSavesShowVersion()
+    {
+        using (var m = Menu())
+        {
+            UI.Click(Find<Control>(m, "lVersion"));
+            var v = Application.OpenForms.OfType<frmVersion>().Single();
+            var box = Find<CheckBox>(v, "cbShowVersion");
+            box.Checked = false;
+            Program.showVersion = false;
+            Program.LoadSettings();
+            Assert.True(Program.showVersion);
+            box.Checked = true;
+            Program.LoadSettings();
+            Assert.False(Program.showVersion);
+            v.Close();
+        }
+    }
+
+    [Fact]
+    public void MessagesOpenEmptyWithoutATerminalAndMinimizeAllAndCloseWork()
+    {
+        var m = Menu();
+        UI.Click(Find<Control>(m, "bMsgs"));
+        var list = Application.OpenForms.OfType<frmRequestsList>().Single();
+        Assert.Empty(Find<ListView>(list, "lReqs").Items);
+        UI.Click(Find<Control>(m, "bMinimize"));
+        Assert.Equal(FormWindowState.Minimized, m.WindowState);
+        Assert.Equal(FormWindowState.Minimized, list.WindowState);
+        m.WindowState = FormWindowState.Normal;
+        UI.Pump(() => false, 300);
+        UI.Click(Find<Control>(m, "bClose"));
+        Assert.True(m.IsDisposed);
+        list.Close();
+    }
+}
