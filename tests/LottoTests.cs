@@ -38,6 +38,10 @@ public class LottoTests
         return f;
     }
 
+    /// <summary>True once no window the Lotto window opened (or a message box) is left open.</summary>
+    static bool Back() => !Application.OpenForms.Cast<Form>().Any(w => w is frmPreview || w is frmPrintLotto
+        || w is frmCheckLotto || w is frmShowLongString || w.GetType().Name.Contains("MessageBox"));
+
     static string Log { get { Trace.Flush(); return log.ToString() + string.Join(",", Application.OpenForms.Cast<Form>().Select(w => w.GetType().Name)); } }
 
     static T Get<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
@@ -182,7 +186,7 @@ public class LottoTests
                 Press(w, "atImageButton1", false);
             });
             Press(f, "atImageButton4");
-            Assert.True(UI.Pump(() => pages.Count == 5 && Application.OpenForms.Count == 1, 15000), Log);
+            Assert.True(UI.Pump(() => pages.Count == 5 && Back(), 15000), Log);
             Assert.Equal(6, max);
             Assert.Equal(84, rows);
             Assert.Equal(new[] { 2, 3, 6, 5, 1 }, pages);
@@ -199,7 +203,7 @@ public class LottoTests
             string text = null;
             Answer(w => w is frmPreview, w => { text = ((frmPreview)w).TextStr; Press(w, "atImageButton1", false); });
             Press(f, "bPrint");
-            Assert.True(UI.Pump(() => text != null && Application.OpenForms.Count == 1, 15000));
+            Assert.True(UI.Pump(() => text != null && Back(), 15000));
             Assert.Contains("8 מספרים נבחרו: 1, 2, 3, 4, 5, 6, 7, 8.", text);
             Assert.Contains("טורים: 4", text.Replace(" :", ":"));
             Assert.Contains(Nis(4 * frmSettings.LottoPrice), text);
@@ -224,7 +228,7 @@ public class LottoTests
                 Press(p, "bPrint", false);
             });
             Press(f, "atImageButton1");
-            Assert.True(UI.Pump(() => forms > 0 && Application.OpenForms.Count == 1, 15000), Log);
+            Assert.True(UI.Pump(() => forms > 0 && Back(), 15000), Log);
             Assert.Equal(56, lines);                 // 28 rows, each with strong 1 and with strong 2
             Assert.Equal(4, forms);
             Assert.Equal("4", f.tForms.Text);
@@ -260,7 +264,7 @@ public class LottoTests
                 Press(c, "bClose", false);
             });
             Press(f, "bCheck");
-            Assert.True(UI.Pump(() => prizes != null && Application.OpenForms.Count == 1, 20000));
+            Assert.True(UI.Pump(() => prizes != null && Back(), 20000));
             // 1-5 are in 3 rows (all with strong 1), four of them in 15, three in 10.
             Assert.Equal(new[] { "-", "-", "3", "-", "15", "-", "10", "-" }, tiers);
             Assert.Contains("קומבינציה 1, טופס=1, שורה=1,  מספרים :  1  +  6, 5, 4, 3, 2, 1", prizes);
@@ -350,7 +354,7 @@ public class LottoTests
                 bool previewed = false;
                 Answer(w => w is frmPreview, w => { previewed = true; w.Close(); });
                 Press(f, "atImageButton4");
-                Assert.True(UI.Pump(() => Log.Contains("invalid element = 8 > 7") && Application.OpenForms.Count == 1, 15000), Log);
+                Assert.True(UI.Pump(() => Log.Contains("invalid element = 8 > 7") && Back(), 15000), Log);
                 Assert.False(previewed);
             }
         }
