@@ -57,11 +57,6 @@ public class ChanceTests
     public void MinimizeAndCloseButtons()
     {
         var f = Open();
-        UI.Click(f.bMinimize);
-        Assert.Equal(FormWindowState.Minimized, f.WindowState);
-        f.WindowState = FormWindowState.Normal;
-        UI.Pump(() => false, 200);
-        UI.Click(f.bClose);
-        Assert.True(f.IsDisposed);
+        UI.MinimizesAndCloses(f, f.bMinimize, f.bClose);
     }
 }

@@ -274,12 +274,7 @@ public class KenoTests
     public void MinimizeAndClose()
     {
         var f = Open();
-        Press(f, "atImageButton2");
-        Assert.Equal(FormWindowState.Minimized, f.WindowState);
-        f.WindowState = FormWindowState.Normal;
-        UI.Pump(() => false, 200);
-        Press(f, "bClose");
-        Assert.True(f.IsDisposed);
+        UI.MinimizesAndCloses(f, Get<Control>(f, "atImageButton2"), Get<Control>(f, "bClose"));
     }
 
     [Fact]

@@ -309,12 +309,7 @@ public class LottoTests
     public void MinimizeAndCloseButtons()
     {
         var f = Open();
-        Press(f, "bMinimize");
-        Assert.Equal(FormWindowState.Minimized, f.WindowState);
-        f.WindowState = FormWindowState.Normal;
-        UI.Pump(() => false, 200);
-        Press(f, "bClose");
-        Assert.True(f.IsDisposed);
+        UI.MinimizesAndCloses(f, Get<Control>(f, "bMinimize"), Get<Control>(f, "bClose"));
     }
 
     [Fact]

@@ -231,12 +231,7 @@ public class MillionaireTests
     public void MinimizeAndCloseButtons()
     {
         var f = Open();
-        UI.Click(Get(f, "bMinimize"));
-        Assert.Equal(FormWindowState.Minimized, f.WindowState);
-        f.WindowState = FormWindowState.Normal;
-        UI.Pump(() => false, 300);
-        UI.Click(Get(f, "bClose"));
-        Assert.True(f.IsDisposed);
+        UI.MinimizesAndCloses(f, Get(f, "bMinimize"), Get(f, "bClose"));
     }
 
     [Fact]

@@ -47,6 +47,17 @@ static class UI
 
     public static void Click(Control c) => Mouse(c, null, 1);
 
+    /// <summary>A game window's own buttons: minimize minimizes it, and close (after it is restored) closes it.</summary>
+    public static void MinimizesAndCloses(Form f, Control minimize, Control close)
+    {
+        Click(minimize);
+        Xunit.Assert.Equal(FormWindowState.Minimized, f.WindowState);
+        f.WindowState = FormWindowState.Normal;
+        Pump(() => false, 300);
+        Click(close);
+        Xunit.Assert.True(Pump(() => f.IsDisposed, 2000));
+    }
+
     /// <summary>Once a window of type T opens (a modal one too), runs answer on it; gives up after ms.</summary>
     public static void WhenOpen<T>(Action<T> answer, int ms = 10000) where T : Form
     {

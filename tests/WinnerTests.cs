@@ -219,12 +219,7 @@ public class WinnerTests : IDisposable
     public void MinimizeAndCloseButtons()
     {
         var f = Open();
-        UI.Click(f.bMinimize);
-        Assert.Equal(FormWindowState.Minimized, f.WindowState);
-        f.WindowState = FormWindowState.Normal;
-        UI.Pump(() => false, 300);
-        UI.Click(f.bClose);
-        Assert.True(UI.Pump(() => f.IsDisposed, 2000));
+        UI.MinimizesAndCloses(f, f.bMinimize, f.bClose);
     }
 
     /// <summary>The terminal stand-in on a socat pty pair, as in EGUTests.</summary>
