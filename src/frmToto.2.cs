@@ -516,7 +516,7 @@ namespace RalnoTia
             // at "--".
             if (numbs.rDoubles + numbs.rTriples >= 11)
             {
-                var cols = TotoData.calculateColumns(totoData, t.LinesPerBait, t.ShitaNum, false);
+                var cols = TotoData.calculateColumns(totoData, t.LinesPerBait, new Shita(7), false);
                 if (cols != null)
                 {
 	                foreach (var comb in cols)

@@ -107,7 +107,7 @@ namespace RalnoTia
         private void bPrint_Click(object sender, EventArgs e)
         {
             var lines = new List<string>();
-            for (var i = 0; i < 5; i++)
+            for (var i = 0; i <= 5; i++)
             {
                 lines.Add("");
                 var column = Column(i);
@@ -510,6 +510,8 @@ namespace RalnoTia
                 for (int t = 0; t < 6; t++)
                 {
                     var col = Column(t);
+                    // In batim mode t1..t5 are the groups of t0, carried by its entry (below).
+                    if (t > 0 && t0.ShitaNum.isBatim) continue;
 
                     int counter = 0;
                     // The indexer is 1-based, running from 1 to NumOfLines. Columns with fewer
@@ -620,6 +622,8 @@ namespace RalnoTia
                     // An id outside 0..5 gives null here. The resulting exception reaches the
                     // catch below and shows an error message.
                     var c = column(col.id);
+                    // The game is not saved: the number of bets gives it (14 for the half-time game 13).
+                    if (col.bets != null) { var game = col.bets.Count < 15 ? 13 : col.bets.Count; if (c == t0) selectGame(game); else c.Game = game; }
                     c.ShitaNum = new Controls.Shita(col.Shita);
                     if (col.bets != null)
                         c.Lines = col.bets.ToArray();
@@ -642,7 +646,7 @@ namespace RalnoTia
                         // again after setting them, and again after the per-bait systems are
                         // applied, so the bait columns match t0 at each stage.
                         updateBatim();
-                        int count = 0;
+                        int count = 1;
                         foreach (var z in col.batim)
                             t0.setBait(count++, z);
 
@@ -672,6 +676,8 @@ namespace RalnoTia
                             {
                                 t5.ShitaNum = new Controls.Shita(col.ShitaBait[4]);
                             }
+                            // Setting a system clears that column's group (totoColumn.modeBatim); updateBatim keeps them only if set.
+                            for (int b = 1; b <= 5; b++) column(b).modeFilterBatim = b;
                             updateBatim();
                         }
                     }

@@ -37,7 +37,7 @@ namespace RalnoTia
                     List<RalnoTia.Modules.TotoData.FormOfColumns> Columns;
 
                     Columns = processStrFile(ss);
-                    if (Columns == null)
+                    if (Columns == null || Columns.Count == 0)
                         Program.MessageBoxShow("לא נמצאו נתונים בקובץ", "אופס...");
                     else
                         try
@@ -62,7 +62,7 @@ namespace RalnoTia
                 }
                 catch (Exception ex)
                 {
-                    Program.MessageBoxShow("תקלה ארעה בטעינת הקובץ\\n" + ex.Message, "אופס...");
+                    Program.MessageBoxShow("תקלה ארעה בטעינת הקובץ\n" + ex.Message, "אופס...");
                 }
             }
         }
@@ -115,10 +115,10 @@ namespace RalnoTia
                                 // form is opened for that column's game length.
                                 if ( !list.canAdd(a) )
                                 {
-                                    list.game = n;
                                     lr.Add(list);
                                     list = new Modules.TotoData.FormOfColumns(n, false);
                                 }
+                                list.game = n;
                                 list.Add(a);
 
                                 // Stop at the first accepted token so that one line never adds two

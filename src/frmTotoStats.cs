@@ -35,7 +35,7 @@ namespace RalnoTia
             RightToLeft = RightToLeft.Yes;
             StartPosition = FormStartPosition.CenterScreen;
             BackColor = Color.FromArgb(10, 40, 20);
-            ;
+            ForeColor = Color.White;
             Font = new Font("Arial", 11F, FontStyle.Bold);
             ClientSize = new Size(1250, 545);
 
@@ -54,19 +54,19 @@ namespace RalnoTia
             var left = Column(10, 630);
             cbShapes = Check(left, "צורות (סימנים ברצף; שלילי: מחוץ לטווח)", p.shapesEnabled);
             pShapes = List(left);
-            Button(left, "הוסף צורה", (s, e) => AddShape(new statShape()));
+            Button(left, "bAddShape", "הוסף צורה", (s, e) => AddShape(new statShape()));
             cbSurprises = Check(left, "הפתעות (סימן לכל משחק)", p.surprisesEnabled);
             pSurprises = List(left);
-            Button(left, "הוסף הפתעות", (s, e) => AddSurprise(new statSurprise()));
+            Button(left, "bAddSurprise", "הוסף הפתעות", (s, e) => AddSurprise(new statSurprise()));
             foreach (var shape in statShape.Clone(p.shapes)) AddShape(shape);
             foreach (var surprise in statSurprise.Clone(p.surprises)) AddSurprise(surprise);
 
             var bottom = new FlowLayoutPanel { Location = new Point(10, 490), Size = new Size(1230, 45) };
             Controls.Add(bottom);
-            bOk = Button(bottom, "אישור", (s, e) => Save(0));
-            bView = Button(bottom, "הצג", (s, e) => Save(1));
-            bSend = Button(bottom, "שלח", (s, e) => Save(2));
-            bCancel = Button(bottom, "ביטול", (s, e) => Close());
+            bOk = Button(bottom, "bOk", "אישור", (s, e) => Save(0));
+            bView = Button(bottom, "bView", "הצג", (s, e) => Save(1));
+            bSend = Button(bottom, "bSend", "שלח", (s, e) => Save(2));
+            bCancel = Button(bottom, "bCancel", "ביטול", (s, e) => Close());
             CancelButton = bCancel;
         }
 
@@ -94,9 +94,9 @@ namespace RalnoTia
             return u;
         }
 
-        static Button Button(Control parent, string text, EventHandler click)
+        static Button Button(Control parent, string name, string text, EventHandler click)
         {
-            var b = new Button { Text = text, AutoSize = true, FlatStyle = FlatStyle.Flat, BackColor = Color.DarkGreen };
+            var b = new Button { Name = name, Text = text, AutoSize = true, FlatStyle = FlatStyle.Flat, BackColor = Color.DarkGreen };
             b.Click += click;
             parent.Controls.Add(b);
             return b;
@@ -110,7 +110,7 @@ namespace RalnoTia
         }
 
         /// <summary>
-        /// One row of a shape or surprise list: the signs as text ("1 X 12 -", one group a line), a
+        /// One row of a shape or surprise list: the signs as text ("1 X 12 -", a group of signs a match), a
         /// button that takes them from the Toto window's editor column, and the range.
         /// </summary>
         Panel Row(FlowLayoutPanel list, IEnumerable<int> lines, UpDownData data, string rangeText)
