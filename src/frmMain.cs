@@ -83,7 +83,11 @@ namespace RalnoTia {
 			f.ShowDialog();
 		}
 
-		private void atImageButton2_Click(object sender, EventArgs e) => System.Diagnostics.Process.Start("http://vendor.example");
+		// Mono 6.8 finds xdg-open for an address but never runs it, so under Mono the address goes to xdg-open itself.
+		private void atImageButton2_Click(object sender, EventArgs e) {
+			if (Type.GetType("Mono.Runtime") == null) System.Diagnostics.Process.Start("http://vendor.example");
+			else System.Diagnostics.Process.Start("xdg-open", "http://vendor.example");
+		}
 
 		private void atImageButton1_Click(object sender, EventArgs e) {
 			// When this check fails, the game window is not opened.

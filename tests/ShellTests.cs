@@ -36,10 +36,19 @@ public class ShellTests
             CloseAll<frmVersion>();
             m.Close();
         }, 30000);
-        Program.Main(new string[0]);
-        Assert.True(registration);
-        Assert.True(Program.NoPlug);
-        Assert.Contains(Program.Info.VersionText, version);
+        bool before = Program.NoPlug;
+        try
+        {
+            Program.Main(new string[0]);
+            Assert.True(registration);
+            Assert.True(Program.NoPlug);
+            Assert.Contains(Program.Info.VersionText, version);
+        }
+        finally
+        {
+            // Main's finding stays with this test: the Toto window's tests run as a window opened past the menu.
+            Program.NoPlug = before;
+        }
     }
 
     [Fact]
@@ -126,5 +135,28 @@ public class ShellTests
         UI.Click(Find<Control>(m, "bClose"));
         Assert.True(m.IsDisposed);
         list.Close();
+    }
+
+    [Fact]
+    public void VendorLinkOpensItsAddressInTheBrowser()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "vendor-link"), opened = Path.Combine(dir, "opened");
+        Directory.CreateDirectory(dir);
+        File.Delete(opened);
+        string browser = Path.Combine(dir, "browser");
+        File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
+        string before = Environment.GetEnvironmentVariable("BROWSER");
+        Environment.SetEnvironmentVariable("BROWSER", browser);
+        try
+        {
+            using (var m = Menu())
+            {
+                UI.Click(Find<Control>(m, "atImageButton2"));
+                Assert.True(UI.Pump(() => File.Exists(opened) && File.ReadAllText(opened).Length > 0, 10000));
+            }
+            Assert.Equal("http://vendor.example", File.ReadAllText(opened).Trim());
+        }
+        finally { Environment.SetEnvironmentVariable("BROWSER", before); }
     }
 }

@@ -81,7 +81,6 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
             sharedThread = Thread.CurrentThread.ManagedThreadId;
         }
         f = shared;
-        foreach (var w in Application.OpenForms.OfType<frmShowTotoResults>().ToList()) w.Close();
         frmSettings.TotoPrice = 1;
         Get<ToolStripMenuItem>("mMergeForms").Checked = false;
         Call("bCleanAll_Click", null, EventArgs.Empty);
@@ -90,6 +89,7 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
     public void Dispose()
     {
         testTime.Reset();
+        foreach (var w in Application.OpenForms.OfType<frmShowTotoResults>().ToList()) w.Close();
         Assert.Empty(thrown);
     }
 
@@ -554,6 +554,21 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         Answer<frmTotoCheck>(d => { d.Lines = Singles; Answer<frmShowTotoResults>(r => { Shot("check"); shown = r.forms; }); }, "bCheck");
         Click("bCheck");
         Assert.Equal(2, shown.Sum(x => x.totalCombinations));
+    }
+
+    [Fact]
+    public void CustomerSheetListsEachMatchWithItsMarksAndPrints()
+    {
+        string pdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        var before = Directory.Exists(pdfDir) ? Directory.GetFiles(pdfDir, "*.pdf") : new string[0];
+        Fill(Lines(D1));
+        List<string> sheet = null;
+        Answer<frmCustomerView>(v => { sheet = ((ListView)Find(v, "l")).Items.Cast<ListViewItem>().Select(i => i.Text).ToList(); Shot("sheet"); }, "bPrint");
+        Click("bPrint");
+        var games = Get<TotoGames>("totoGames").Games;
+        Assert.Equal(games.Count, sheet.Count(l => l.StartsWith("(")));
+        Assert.Contains($"({games[0].No}) {games[0].team1} - {games[0].team2}: {TotoData.Combination.ToString(D1)}", sheet);
+        Assert.True(UI.Pump(() => Directory.Exists(pdfDir) && Directory.GetFiles(pdfDir, "*.pdf").Except(before).Any(), 60000));
     }
 
     [Fact]
