@@ -230,9 +230,12 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         Application.RemoveMessageFilter(loop);
     }
 
-    /// <summary>Answers the next modal dialog of type D: sets it up, then clicks the named control (or closes it).</summary>
+    /// <summary>
+    /// Answers the next modal dialog of type D: sets it up, then clicks the named control (or closes it), once the
+    /// window has settled where the pointer will find it.
+    /// </summary>
     static void Answer<D>(Action<D> setUp = null, string click = null) where D : Form =>
-        When(w => w is D, w => { setUp?.Invoke((D)w); if (click == null) w.Close(); else Click(Find(w, click), wait: false); });
+        When(w => w is D, w => { setUp?.Invoke((D)w); if (click == null) w.Close(); else { UI.Pump(() => false, 300); Click(Find(w, click), wait: false); } });
 
     /// <summary>Once a window that match picks opens (a message box or a file dialog too), runs answer on it.</summary>
     static void When(Func<Form, bool> match, Action<Form> answer, int ms = 15000)
@@ -595,6 +598,31 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         var list = Window<frmRequestsList>();
         Shot("messages");
         Assert.NotNull(list);
+        list.Close();
+        menu.Close();
+    }
+
+    [Fact]
+    public void AMessageOpensIntoTheWindow()
+    {
+        Fill(Lines(D1, D1));
+        Call("bAdd_Click", null, EventArgs.Empty);
+        string message = (string)Call("SerializeToto");
+        Call("bCleanAll_Click", null, EventArgs.Empty);
+        var menu = new frmMain();
+        menu.Show();
+        UI.Pump(() => false, 300);
+        foreach (var v in Application.OpenForms.OfType<frmVersion>().ToList()) v.Close();
+        // This window stands where the menu's Toto button puts it once the licence allows (there is none here).
+        typeof(frmMain).GetField("fToto", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(menu, f);
+        Click(Find(menu, "bMsgs"));
+        var list = Window<frmRequestsList>();
+        // As the menu adds what its downloader brings.
+        list.AddItem("p0_toto_4711_23_01_15_10_30.json", message);
+        Answer<frmMsgBox>(null, "lOk");
+        Click(Find(list, "bOpen"));
+        Assert.True(UI.Pump(() => Col(1).isEnabled, 3000));
+        Assert.Equal(Lines(D1, D1), Col(1).Lines);
         list.Close();
         menu.Close();
     }
