@@ -18,6 +18,8 @@ namespace RalnoTia
         public static bool showVersion = true;
         public static int tnaiFrom;
         public static int tnaiUntil;
+        /// <summary>Running under Mono, where a few things differ from .NET on Windows.</summary>
+        public static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
 
         [STAThread]
         public static void Main(string[] args)
@@ -78,7 +80,7 @@ namespace RalnoTia
             try
             {
                 string exe = System.Reflection.Assembly.GetEntryAssembly().Location;
-                var psi = Type.GetType("Mono.Runtime") != null
+                var psi = OnMono
                     ? new ProcessStartInfo("mono", "\"" + exe + "\" " + verb)
                     : new ProcessStartInfo(exe, verb);
                 psi.UseShellExecute = false;

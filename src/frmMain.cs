@@ -85,7 +85,7 @@ namespace RalnoTia {
 
 		// Mono 6.8 finds xdg-open for an address but never runs it, so under Mono the address goes to xdg-open itself.
 		private void atImageButton2_Click(object sender, EventArgs e) {
-			if (Type.GetType("Mono.Runtime") == null) System.Diagnostics.Process.Start("http://vendor.example");
+			if (!Program.OnMono) System.Diagnostics.Process.Start("http://vendor.example");
 			else System.Diagnostics.Process.Start("xdg-open", "http://vendor.example");
 		}
 

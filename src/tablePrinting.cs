@@ -98,7 +98,7 @@ namespace RalnoTia
                 g.PageUnit = GraphicsUnit.Display;
                 // Mono draws printer text 100/72 too large and out of place in Display units; in
                 // points scaled by 0.72 it lands where it does on Windows (the preview is right as it is).
-                if (Type.GetType("Mono.Runtime") != null && !((PrintDocument)sender).PrintController.IsPreview) { g.PageUnit = GraphicsUnit.Point; g.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0); }
+                if (Program.OnMono && !((PrintDocument)sender).PrintController.IsPreview) { g.PageUnit = GraphicsUnit.Point; g.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0); }
 
                 int numOfCol = 16;  
                 int numOfRow = 44;

@@ -32,12 +32,11 @@ namespace RalnoTia.Controls
         // The designers laid the windows out in pixels for the font they measured (AutoScaleDimensions).
         // Under Mono that font is replaced by one that measures smaller, which would shrink every
         // window until its labels no longer fit their text; there the layout stays as designed.
-        static readonly bool onMono = System.Type.GetType("Mono.Runtime") != null;
-        protected override bool ScaleChildren => !onMono && base.ScaleChildren;
+        protected override bool ScaleChildren => !Program.OnMono && base.ScaleChildren;
 
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
-            if (!onMono)
+            if (!Program.OnMono)
                 base.ScaleControl(factor, specified);
         }
 

@@ -83,7 +83,7 @@ namespace RalnoTia.Controls
         // themselves, as .NET does not, and pushes them under the row numbers.
         protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
-            if (Type.GetType("Mono.Runtime") == null)
+            if (!Program.OnMono)
                 base.ScaleControl(factor, specified);
         }
 
