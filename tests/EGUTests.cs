@@ -27,10 +27,7 @@ public class EGUTests : IDisposable
         Directory.CreateDirectory(dir);
         socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/pc pty,raw,echo=0,link={dir}/egu") { UseShellExecute = false });
         Until(() => File.Exists(dir + "/pc") && File.Exists(dir + "/egu"), 5000);
-        string stub = AppDomain.CurrentDomain.BaseDirectory;
-        while (!File.Exists(Path.Combine(stub, "stubs/terminal/terminal.py")))
-            stub = Path.GetDirectoryName(stub.TrimEnd('/'));
-        terminal = Process.Start(new ProcessStartInfo("python3", $"{stub}/stubs/terminal/terminal.py {dir}/egu")
+        terminal = Process.Start(new ProcessStartInfo("python3", $"{UI.Repo}/stubs/terminal/terminal.py {dir}/egu")
         { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
         terminal.OutputDataReceived += (s, e) => { if (e.Data != null) lock (accepted) accepted.Add(e.Data); };
         terminal.ErrorDataReceived += (s, e) => { };

@@ -56,10 +56,7 @@ public class MillionaireTests
 
     static List<int[]> TableRows(string name)
     {
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(dir, "Data", "Millionaire")))
-            dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-        return File.ReadAllLines(Path.Combine(dir, "Data", "Millionaire", name)).Where(l => l.Trim().Length > 0)
+        return File.ReadAllLines(Path.Combine(UI.Repo, "Data", "Millionaire", name)).Where(l => l.Trim().Length > 0)
             .Select(l => l.Split(' ').Select(int.Parse).ToArray()).ToList();
     }
 
@@ -281,10 +278,7 @@ public class MillionaireTests
             Directory.CreateDirectory(dir);
             socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/pc pty,raw,echo=0,link={dir}/egu") { UseShellExecute = false });
             UI.Pump(() => File.Exists(dir + "/pc") && File.Exists(dir + "/egu"), 5000);
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "stubs/terminal/terminal.py")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            stand = Process.Start(new ProcessStartInfo("python3", $"{root}/stubs/terminal/terminal.py {dir}/egu") { UseShellExecute = false, RedirectStandardOutput = true });
+            stand = Process.Start(new ProcessStartInfo("python3", $"{UI.Repo}/stubs/terminal/terminal.py {dir}/egu") { UseShellExecute = false, RedirectStandardOutput = true });
             stand.OutputDataReceived += (s, e) => { if (e.Data != null) lock (Forms) Forms.Add(e.Data); };
             stand.BeginOutputReadLine();
             frmSettings.PortName = dir + "/pc";

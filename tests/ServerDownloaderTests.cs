@@ -19,10 +19,8 @@ public class ServerDownloaderTests : IDisposable
 
     public ServerDownloaderTests()
     {
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
-        while (!File.Exists(Path.Combine(dir, "stubs/msgserver.py"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
         Directory.CreateDirectory(root);
-        server = Process.Start(new ProcessStartInfo("python3", $"\"{dir}/stubs/msgserver.py\" 0 \"{root}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+        server = Process.Start(new ProcessStartInfo("python3", $"\"{UI.Repo}/stubs/msgserver.py\" 0 \"{root}\"") { UseShellExecute = false, RedirectStandardOutput = true });
         var port = server.StandardOutput.ReadLineAsync();
         Assert.True(port.Wait(10000), "message server did not start");
         frmSettings.MessagesUrl = "http://127.0.0.1:" + port.Result;

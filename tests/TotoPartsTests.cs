@@ -23,12 +23,7 @@ public class TotoPartsTests
     static readonly DateTime inRound = new DateTime(2026, 12, 15, 12, 0, 0);
     const string SevenRedDoubles = "DDDDDDD112x1121x", ElevenRedDoubles = "DDDDDDDDDDD11111";
 
-    static string Repo(string sub)
-    {
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(dir, sub))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-        return Path.Combine(dir, sub);
-    }
+    static string Repo(string sub) => Path.Combine(UI.Repo, sub);
 
     /// <summary>One letter a line: 1, x, 2 singles; d = 1X; D = 1X with X red; t = 1X2; T = 1X2 with 2 red.</summary>
     static int[] Fill(string spec)

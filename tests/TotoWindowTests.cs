@@ -40,7 +40,7 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
     static int sharedThread;
     static Process feeds;
     static string feedsUrl;
-    static readonly string Root = FindRoot();
+    static readonly string Root = UI.Repo;
     readonly frmToto f;
 
     const int D1 = 0x011, D2 = 0x110, TR = 0x111;
@@ -91,14 +91,6 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         testTime.Reset();
         foreach (var w in Application.OpenForms.OfType<frmShowTotoResults>().ToList()) w.Close();
         Assert.Empty(thrown);
-    }
-
-    static string FindRoot()
-    {
-        string d = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(d, "stubs", "feeds")))
-            d = Path.GetDirectoryName(d.TrimEnd('/'));
-        return d;
     }
 
     static frmToto Open()

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -20,6 +21,17 @@ static class UI
             return p;
         }
         catch (System.ComponentModel.Win32Exception) { return null; }
+    }
+
+    /// <summary>The repository's root, above the folder the tests run from: Data/ and stubs/ are under it.</summary>
+    public static readonly string Repo = FindRepo();
+
+    static string FindRepo()
+    {
+        string d = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(d, "stubs")))
+            d = Path.GetDirectoryName(d.TrimEnd('/'));
+        return d;
     }
 
     public static bool Pump(Func<bool> until, int ms = 3000)

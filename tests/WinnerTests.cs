@@ -19,7 +19,7 @@ using G = RalnoTia.winner.winnerGame;
 /// </summary>
 public class WinnerTests : IDisposable
 {
-    static readonly string root = Root();
+    static readonly string root = UI.Repo;
     readonly string savedFeeds = frmSettings.FeedsUrl;
     readonly Process server;
     readonly List<string> boxes = new List<string>();
@@ -56,14 +56,6 @@ public class WinnerTests : IDisposable
         frmSettings.FeedsUrl = savedFeeds;
         frmSettings.isNewTerminal = true;
         if (!server.HasExited) { server.Kill(); server.WaitForExit(2000); }
-    }
-
-    static string Root()
-    {
-        string d = AppDomain.CurrentDomain.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(d, "stubs/feeds")))
-            d = Path.GetDirectoryName(d.TrimEnd('/'));
-        return d;
     }
 
     static Process Start(string exe, string args, List<string> output)
