@@ -9,40 +9,13 @@ using RalnoTia;
 using RalnoTia.Modules;
 using Xunit;
 
-/// <summary>
-/// The terminal link through the stand-in (stubs/terminal) on a socat pty pair. Mono opens a pty
-/// as a serial port only with stubs/terminal/ptyshim.so preloaded: .ci/run and the README's test
-/// command set LD_PRELOAD.
-/// </summary>
+/// <summary>The terminal link through the stand-in (stubs/terminal) on a socat pty pair (tests/Terminal.cs).</summary>
 public class EGUTests : IDisposable
 {
-    readonly string dir = Path.Combine(Path.GetTempPath(), "egu-" + Guid.NewGuid().ToString("N"));
-    readonly Process socat, terminal;
-    readonly List<string> accepted = new List<string>();
+    readonly Terminal terminal = new Terminal();
+    List<string> accepted => terminal.Accepted;
 
-    public EGUTests()
-    {
-        Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("ptyshim"),
-            "run the tests with LD_PRELOAD=stubs/terminal/ptyshim.so (README, Build and test)");
-        Directory.CreateDirectory(dir);
-        socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/pc pty,raw,echo=0,link={dir}/egu") { UseShellExecute = false });
-        Until(() => File.Exists(dir + "/pc") && File.Exists(dir + "/egu"), 5000);
-        terminal = Process.Start(new ProcessStartInfo("python3", $"{UI.Repo}/stubs/terminal/terminal.py {dir}/egu")
-        { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-        terminal.OutputDataReceived += (s, e) => { if (e.Data != null) lock (accepted) accepted.Add(e.Data); };
-        terminal.ErrorDataReceived += (s, e) => { };
-        terminal.BeginOutputReadLine();
-        terminal.BeginErrorReadLine();
-        frmSettings.PortName = dir + "/pc";
-    }
-
-    public void Dispose()
-    {
-        frmSettings.PortName = string.Empty;
-        foreach (var p in new[] { terminal, socat })
-            if (!p.HasExited) { p.Kill(); p.WaitForExit(2000); }
-        Directory.Delete(dir, true);
-    }
+    public void Dispose() => terminal.Dispose();
 
     static bool Until(Func<bool> done, int ms)
     {
@@ -111,7 +84,7 @@ public class EGUTests : IDisposable
     [Fact]
     public void MissingClosedOrLostPortReportsFailureWithoutWaiting()
     {
-        frmSettings.PortName = dir + "/none";
+        frmSettings.PortName = terminal.Port + "-none";
         var missing = new EGUCommunicator(true, 0);
         Assert.False(missing.Port.IsOpen);
         Assert.Contains("none", missing.LastError);
@@ -121,15 +94,15 @@ public class EGUTests : IDisposable
         var old = new EGUCommunicator_pre2016(true, 0, 19200, 8, Parity.None, StopBits.One, Handshake.None);
         Assert.False(old.sendBets(out code, new byte[] { 1 }, new byte[] { 1 }, 1, 5));
 
-        frmSettings.PortName = dir + "/pc";
+        frmSettings.PortName = terminal.Port;
         var t = Ready();
         t.Close();
         Assert.False(t.sendTotoBets(out code, EGUCommunicator.gameTypes.Sec_16, new List<int[]> { new int[16] }));
 
         // The cable is pulled: the write times out.
         t = Ready();
-        socat.Kill();
-        socat.WaitForExit(2000);
+        terminal.Socat.Kill();
+        terminal.Socat.WaitForExit(2000);
         Assert.False(t.sendTotoBets(out code, EGUCommunicator.gameTypes.Sec_16, new List<int[]> { new int[16] }));
         Assert.Equal(code, t.LastError);
         t.Close();

@@ -165,14 +165,14 @@ public class MillionaireTests
                 long before = Plug.getAppCounter(2);
                 f.tSelections.Str = "111111111111";
                 UI.Click(Get(f, "atImageButton1"));
-                Assert.True(UI.Pump(() => done != null && terminal.Forms.Count == 2, 20000), done);
+                Assert.True(UI.Pump(() => done != null && terminal.Accepted.Count == 2, 20000), done);
                 Assert.Equal("20 טפסים נשלחו בהצלחה ", done);
                 // The whole price shown is charged, in agorot.
                 Assert.Equal(9750, Plug.getAppCounter(2) - before);
             }
             var rows = TableRows("l07126-39.txt").Select(r => string.Join(",", r)).ToList();
-            Assert.Equal("form 1: MILLIONAIRE Millionaire_702 " + string.Join(" ", rows.Skip(10).Take(10)), terminal.Forms[0]);
-            Assert.Equal("form 2: MILLIONAIRE Millionaire_702 " + string.Join(" ", rows.Skip(20).Take(10)), terminal.Forms[1]);
+            Assert.Equal("form 1: MILLIONAIRE Millionaire_702 " + string.Join(" ", rows.Skip(10).Take(10)), terminal.Accepted[0]);
+            Assert.Equal("form 2: MILLIONAIRE Millionaire_702 " + string.Join(" ", rows.Skip(20).Take(10)), terminal.Accepted[1]);
         }
         finally
         {
@@ -192,7 +192,7 @@ public class MillionaireTests
         var answer = Answer(w =>
         {
             if (w is frmRange r) r.DialogResult = DialogResult.OK;
-            else if (w is frmSendMillionaireForms s && sending == null && Get(s, "bStop").Visible && terminal.Forms.Count > sent)
+            else if (w is frmSendMillionaireForms s && sending == null && Get(s, "bStop").Visible && terminal.Accepted.Count > sent)
                 UI.Mouse(Get(sending = s, button), null, 1, wait: false);
             // Asked to confirm the cancel.
             else if (BoxText(w) != null) w.DialogResult = DialogResult.OK;
@@ -206,12 +206,12 @@ public class MillionaireTests
             {
                 button = b;
                 sending = null;
-                sent = terminal.Forms.Count;
+                sent = terminal.Accepted.Count;
                 UI.Click(Get(f, "atImageButton1"));
                 Assert.True(UI.Pump(() => sending != null && !sending.Visible, 20000), b);
-                int n = terminal.Forms.Count;
+                int n = terminal.Accepted.Count;
                 UI.Pump(() => false, 1500);
-                Assert.Equal(n, terminal.Forms.Count);
+                Assert.Equal(n, terminal.Accepted.Count);
                 Assert.InRange(n - sent, 1, 30);
             }
         }
@@ -263,33 +263,5 @@ public class MillionaireTests
         Assert.Equal(2, d.PrepareForms(matrix, 1, 38, 0, 8).Count);
         Assert.Equal(39, d.PrepareForms(matrix, 1, 0, 0, 8).Count);
         Assert.Empty(d.PrepareForms(matrix, 1, 0, 0, 7));
-    }
-
-    /// <summary>The terminal stand-in on a fresh pty pair; the settings' port name points at it.</summary>
-    sealed class Terminal : IDisposable
-    {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "mill-" + Guid.NewGuid().ToString("N"));
-        readonly Process socat, stand;
-        public readonly List<string> Forms = new List<string>();
-
-        public Terminal()
-        {
-            Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("ptyshim"), "run the tests with LD_PRELOAD=stubs/terminal/ptyshim.so");
-            Directory.CreateDirectory(dir);
-            socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/pc pty,raw,echo=0,link={dir}/egu") { UseShellExecute = false });
-            UI.Pump(() => File.Exists(dir + "/pc") && File.Exists(dir + "/egu"), 5000);
-            stand = Process.Start(new ProcessStartInfo("python3", $"{UI.Repo}/stubs/terminal/terminal.py {dir}/egu") { UseShellExecute = false, RedirectStandardOutput = true });
-            stand.OutputDataReceived += (s, e) => { if (e.Data != null) lock (Forms) Forms.Add(e.Data); };
-            stand.BeginOutputReadLine();
-            frmSettings.PortName = dir + "/pc";
-        }
-
-        public void Dispose()
-        {
-            frmSettings.PortName = string.Empty;
-            foreach (var p in new[] { stand, socat })
-                if (!p.HasExited) { p.Kill(); p.WaitForExit(2000); }
-            Directory.Delete(dir, true);
-        }
     }
 }

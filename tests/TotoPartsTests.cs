@@ -221,18 +221,8 @@ public class TotoPartsTests
     [Fact]
     public void FormsInTheAskedRangeAreSentToTheTerminalAndShowThere()
     {
-        Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("ptyshim"), "run with LD_PRELOAD=stubs/terminal/ptyshim.so (README)");
-        string dir = Path.Combine(Path.GetTempPath(), "egu-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/pc pty,raw,echo=0,link={dir}/egu") { UseShellExecute = false });
-        UI.Pump(() => File.Exists(dir + "/egu"), 5000);
-        var terminal = Process.Start(new ProcessStartInfo("python3", $"\"{Repo("stubs/terminal")}/terminal.py\" {dir}/egu") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-        var shown = new List<string>();
-        terminal.OutputDataReceived += (s, e) => { if (e.Data != null) lock (shown) shown.Add(e.Data); };
-        terminal.ErrorDataReceived += (s, e) => { };
-        terminal.BeginOutputReadLine();
-        terminal.BeginErrorReadLine();
-        frmSettings.PortName = dir + "/pc";
+        var terminal = new Terminal();
+        var shown = terminal.Accepted;
         var answer = new System.Windows.Forms.Timer { Interval = 200 };
         var giveUp = Stopwatch.StartNew();
         answer.Tick += (s, e) => Application.OpenForms.Cast<Form>()
@@ -260,10 +250,7 @@ public class TotoPartsTests
         finally
         {
             answer.Dispose();
-            frmSettings.PortName = string.Empty;
-            foreach (var p in new[] { terminal, socat })
-                if (!p.HasExited) { p.Kill(); p.WaitForExit(2000); }
-            Directory.Delete(dir, true);
+            terminal.Dispose();
         }
     }
 

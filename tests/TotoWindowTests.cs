@@ -29,10 +29,10 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
             shared?.Close();
             shared = null;
             testTime.Reset();
-            foreach (var p in new[] { feeds, terminal, socat })
-                if (p != null && !p.HasExited) p.Kill();
-            feeds = terminal = socat = null;
-            frmSettings.PortName = string.Empty;
+            if (feeds != null && !feeds.HasExited) feeds.Kill();
+            terminal?.Dispose();
+            feeds = null;
+            terminal = null;
         }
     }
 
@@ -51,8 +51,8 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
 
     static readonly Stopwatch testTime = new Stopwatch();
     static System.Windows.Forms.Timer watchdog;
-    static Process socat, terminal;
-    static readonly List<string> sent = new List<string>();
+    static global::Terminal terminal;
+    static List<string> sent => terminal.Accepted;
 
     public TotoWindowTests()
     {
@@ -116,34 +116,19 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         return w;
     }
 
-    /// <summary>
-    /// The terminal stand-in (stubs/terminal) on a socat pty pair, its button pressed for a new session. Mono
-    /// opens a pty as a serial port only with stubs/terminal/ptyshim.so preloaded (README, .ci/run).
-    /// </summary>
+    /// <summary>The terminal stand-in (tests/Terminal.cs), kept for the class, its button pressed for a new session.</summary>
     static void Terminal()
     {
-        Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("ptyshim"),
-            "run the tests with LD_PRELOAD=stubs/terminal/ptyshim.so (README, Build and test)");
-        string dir = Path.Combine(Path.GetTempPath(), "toto-egu");
         if (terminal == null)
         {
-            Directory.CreateDirectory(dir);
-            socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={dir}/pc pty,raw,echo=0,link={dir}/egu") { UseShellExecute = false });
-            UI.Pump(() => File.Exists(dir + "/pc") && File.Exists(dir + "/egu"), 5000);
-            terminal = Process.Start(new ProcessStartInfo("python3", $"{Root}/stubs/terminal/terminal.py {dir}/egu --no-press")
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            terminal.OutputDataReceived += (s, e) => { if (e.Data != null) lock (sent) sent.Add(e.Data); };
-            terminal.ErrorDataReceived += (s, e) => { };
-            terminal.BeginOutputReadLine();
-            terminal.BeginErrorReadLine();
-            var both = new[] { terminal, socat };
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { foreach (var p in both) if (!p.HasExited) p.Kill(); };
+            var started = terminal = new global::Terminal("--no-press");
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { foreach (var p in new[] { started.Stand, started.Socat }) if (!p.HasExited) p.Kill(); };
             UI.Pump(() => false, 500);
         }
-        frmSettings.PortName = dir + "/pc";
+        frmSettings.PortName = terminal.Port;
         frmSettings.isNewTerminal = true;
         lock (sent) sent.Clear();
-        Process.Start("kill", $"-USR1 {terminal.Id}").WaitForExit(2000);
+        terminal.Press();
     }
 
     /// <summary>Answers the send windows: all the forms, the message that they went, and yes to clearing.</summary>

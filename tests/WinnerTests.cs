@@ -214,35 +214,6 @@ public class WinnerTests : IDisposable
         UI.MinimizesAndCloses(f, f.bMinimize, f.bClose);
     }
 
-    /// <summary>The terminal stand-in on a socat pty pair, as in EGUTests.</summary>
-    sealed class Terminal : IDisposable
-    {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "wegu-" + Guid.NewGuid().ToString("N"));
-        readonly Process socat, stub;
-        public readonly List<string> Accepted = new List<string>();
-
-        public Terminal()
-        {
-            Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("ptyshim"), "run the tests with LD_PRELOAD=stubs/terminal/ptyshim.so");
-            Directory.CreateDirectory(dir);
-            socat = Start("socat", $"pty,raw,echo=0,link={dir}/pc pty,raw,echo=0,link={dir}/egu", null);
-            UI.Pump(() => File.Exists(dir + "/pc") && File.Exists(dir + "/egu"), 5000);
-            stub = Start("python3", $"{root}/stubs/terminal/terminal.py {dir}/egu", Accepted);
-            frmSettings.PortName = dir + "/pc";
-        }
-
-        /// <summary>Presses the stand-in's EGU button, opening a session again.</summary>
-        public void Press() => Process.Start("kill", "-USR1 " + stub.Id).WaitForExit(2000);
-
-        public void Dispose()
-        {
-            frmSettings.PortName = string.Empty;
-            foreach (var p in new[] { stub, socat })
-                if (!p.HasExited) { p.Kill(); p.WaitForExit(2000); }
-            Directory.Delete(dir, true);
-        }
-    }
-
     [Fact]
     public void SendsARangeOfFormsOnTheNewAndTheOldTerminal()
     {
