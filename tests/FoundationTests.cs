@@ -1,4 +1,9 @@
+using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using Ionic.Zip;
 using PelsaNo;
 using RalnoTia;
@@ -43,6 +48,40 @@ public class FoundationTests
         Assert.False(Plug.CheckForKey());
         Assert.False(Plug.UpdateRemaingDays());
         Assert.Equal(0, Plug.readTerminal());
+    }
+
+    [Fact]
+    public void TheLicenceClockFollowsNoFeedsServersDate()
+    {
+        var server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                    using (var c = server.AcceptTcpClient())
+                    {
+                        var s = c.GetStream();
+                        s.Read(new byte[4096], 0, 4096);
+                        var answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nDate: Mon, 01 Jan 2018 00:00:00 GMT\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                        s.Write(answer, 0, answer.Length);
+                    }
+            }
+            catch (SocketException) { }
+        }) { IsBackground = true }.Start();
+        string old = frmSettings.FeedsUrl;
+        try
+        {
+            frmSettings.FeedsUrl = $"http://127.0.0.1:{((IPEndPoint)server.LocalEndpoint).Port}/";
+            AdjustedTime.CheckTime(false);
+            Assert.InRange((AdjustedTime.Now - DateTime.Now).TotalMinutes, -1, 1);
+        }
+        finally
+        {
+            frmSettings.FeedsUrl = old;
+            server.Stop();
+        }
     }
 
     [Fact]

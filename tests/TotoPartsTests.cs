@@ -4,8 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using RalnoTia;
@@ -59,25 +57,19 @@ public class TotoPartsTests
     [Fact]
     public void FeedsLoadTheOpenRoundIntoThe13_15And16Lists()
     {
-        int port;
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        var server = Process.Start(new ProcessStartInfo("python3", $"-m http.server --bind 127.0.0.1 {port} --directory \"{Repo("stubs/feeds")}\"") { UseShellExecute = false, RedirectStandardError = true });
+        var server = UI.Feeds(out string url);
         string old = frmSettings.FeedsUrl;
         try
         {
-            Assert.True(UI.Pump(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch { return false; } }, 10000));
-            frmSettings.FeedsUrl = $"http://127.0.0.1:{port}/";
+            frmSettings.FeedsUrl = url;
             var g = new TotoGames();
-            Assert.True(g.LoadData(inRound));
+            Assert.True(g.LoadData());
             Assert.Equal(14, g.setGames(13));
             Assert.Equal("52", g.Round.roundNum);
             Assert.Equal("עירוני טבריה", g.Games[13].team1);
             Assert.Equal(15, g.setGames(15));
             Assert.Equal("ארסנל", g.Games[0].team1);
-            Assert.Equal("2026-12-20T21:00:00", g.Round.roundEndDate);
+            Assert.Equal(new DateTime(2026, 12, 20, 21, 0, 0).AddDays(UI.FeedsMoved).ToString("s"), g.Round.roundEndDate);
             Assert.Equal(16, g.setGames(16));
             Assert.Equal("הפועל כפר שלם", g.Games[15].team2);
         }

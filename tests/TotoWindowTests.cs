@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -97,16 +95,8 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
     {
         if (feeds == null)
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            feeds = Process.Start(new ProcessStartInfo("python3", $"-m http.server --bind 127.0.0.1 {port} --directory {Root}/stubs/feeds")
-            { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
-            var server = feeds;
+            var server = feeds = UI.Feeds(out feedsUrl);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (!server.HasExited) server.Kill(); };
-            feedsUrl = $"http://127.0.0.1:{port}/";
-            UI.Pump(() => { try { using (var c = new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; } }, 5000);
         }
         frmSettings.FeedsUrl = feedsUrl;
         UI.Pump(() => false, 10);

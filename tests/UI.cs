@@ -34,6 +34,19 @@ static class UI
         return d;
     }
 
+    /// <summary>Days the feeds stand-in (stubs/feeds/serve.py) moves the samples' dates by today.</summary>
+    public static int FeedsMoved => (DateTime.Today - new DateTime(2026, 12, 14)).Days;
+
+    /// <summary>Starts the feeds stand-in on a free port; url is its address, for frmSettings.FeedsUrl.</summary>
+    public static Process Feeds(out string url)
+    {
+        var p = Process.Start(new ProcessStartInfo("python3", $"{Repo}/stubs/feeds/serve.py 0")
+        { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+        url = $"http://127.0.0.1:{p.StandardOutput.ReadLine()}/";
+        p.BeginErrorReadLine();
+        return p;
+    }
+
     public static bool Pump(Func<bool> until, int ms = 3000)
     {
         var sw = Stopwatch.StartNew();

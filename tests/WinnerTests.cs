@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using RalnoTia;
@@ -13,7 +12,7 @@ using BT = RalnoTia.frmWinner.betTypes;
 using G = RalnoTia.winner.winnerGame;
 
 /// <summary>
-/// The Winner window on the sample feeds (stubs/feeds) served by python's http.server, the terminal
+/// The Winner window on the sample feeds (stubs/feeds) served by stubs/feeds/serve.py, the terminal
 /// stand-in (stubs/terminal) for sending, and the rules under them. Message boxes are answered
 /// with Answer and their texts kept in boxes.
 /// </summary>
@@ -31,12 +30,8 @@ public class WinnerTests : IDisposable
 
     public WinnerTests()
     {
-        var l = new TcpListener(System.Net.IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        server = Start("python3", $"-m http.server --bind 127.0.0.1 {port} --directory {root}/stubs/feeds", null);
-        frmSettings.FeedsUrl = $"http://127.0.0.1:{port}/";
+        server = UI.Feeds(out string url);
+        frmSettings.FeedsUrl = url;
         frmSettings.isNewTerminal = true;
         UI.Pump(() => winner.RPMProgrammList.checkUrl(frmSettings.FeedsUrl + "Winner.XML"), 5000);
         answerer.Tick += (s, e) =>
@@ -108,7 +103,7 @@ public class WinnerTests : IDisposable
             Assert.Equal(12, f.gamesCount);
             // The closed programme and the one whose data file is missing are left out.
             Assert.Equal(new[] { "תוכניה ראשית", "ליגות אירופה WL-5001" }, f.cbProgram.Items.Cast<string>());
-            Assert.Equal(new DateTime(2026, 12, 16, 19, 0, 0), f.data.Games[0].date);
+            Assert.Equal(new DateTime(2026, 12, 16, 19, 0, 0).AddDays(UI.FeedsMoved), f.data.Games[0].date);
             Assert.Empty(boxes);
         }
     }
