@@ -277,7 +277,8 @@ public class TotoPartsTests
 
         // Each table's rows, decoded, reach every outcome of the marked lines within its falls.
         foreach (var (fill, system, rows) in new[] { ("ddd1111111111111", 1, 2), ("dddd111111111111", 1, 4), ("ddtt111111111111", 1, 6),
-            ("tttt111111111111", 1, 9), ("ddddddd111111111", 1, 16), ("dddtt11111111111", 2, 4), ("ddddt11111111111", 2, 3), ("ddddtt1111111111", 3, 3) })
+            ("tttt111111111111", 1, 9), ("ddddddd111111111", 1, 16), ("dddtt11111111111", 2, 4), ("ddddt11111111111", 2, 3), ("ddddtt1111111111", 3, 3),
+            ("ddddddt111111111", 1, 24), ("dddddtt111111111", 1, 36), ("dddttt1111111111", 1, 24), ("ddddddtt11111111", 1, 64) })
         {
             int[] lines = Fill(fill);
             var columns = TotoData.calculateColumns(data.Value, lines, new Shita(system), false);

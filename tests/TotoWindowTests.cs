@@ -818,4 +818,20 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         }
         finally { File.Move(sheets + ".away", sheets); }
     }
+
+    // Issue 17: the ratio systems' tables, half-time sending, a reversed conditions range.
+    [Fact]
+    public void RatioSystemsCountAndViewTheirTablesColumns()
+    {
+        int[] Mix(int doubles, int triples) => Lines(Enumerable.Repeat(D1, doubles).Concat(Enumerable.Repeat(TR, triples)).ToArray());
+        foreach (var (lines, item, columns) in new[] { (Mix(6, 1), "m5", 24), (Mix(5, 2), "m5", 36), (Mix(3, 3), "m6", 24), (Mix(6, 2), "m6", 64) })
+        {
+            Fill(lines);
+            Menu(item);
+            Assert.Equal((item, columns.ToString()), (item, Get<Label>("lComb").Text));
+            Click("bView");
+            Assert.Equal((item, columns), (item, Window<frmShowTotoResults>().forms.Sum(x => x.columns.Count)));
+            Window<frmShowTotoResults>().Close();
+        }
+    }
 }
