@@ -252,10 +252,11 @@ namespace RalnoTia
             lSend.Refresh();
 
             EGUCommunicator.gameTypes gameType = EGUCommunicator.gameTypes.None;
-            // Game 14 maps to the 13 types. Any value other than 14, 15 or 16 falls to Cek_16.
-            // isSpecial selects the X variant.
+            // Games 13 (the Toto window's half-time) and 14 map to the 13 types. Any value other
+            // than 13 to 16 falls to Cek_16. isSpecial selects the X variant.
             switch (this.forms[currentForm - 1].game)
             {
+                case 13:
                 case 14:
                     gameType = forms[currentForm - 1].isSpecial ? EGUCommunicator.gameTypes.Xsec_13 : EGUCommunicator.gameTypes.Sec_13;
                     break;

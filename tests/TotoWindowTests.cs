@@ -834,4 +834,16 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
             Window<frmShowTotoResults>().Close();
         }
     }
+
+    [Fact]
+    public void AHalfTimeColumnGoesToTheTerminalAsAThirteenForm()
+    {
+        Terminal();
+        Call("selectGame", 13);
+        Fill(Lines(D1, D1, D1).Take(14).ToArray());
+        AnswerSend(clear: true);
+        Click("bSend");
+        int[] Half(params int[] head) => Lines(head).Take(14).Concat(new[] { 0, 0 }).ToArray();
+        Assert.Equal(new[] { Form("Sec_13", Half(1, 1, 1), Half(0x10, 0x10, 0x10)) }, Sent(1));
+    }
 }
