@@ -765,6 +765,8 @@ namespace RalnoTia
             else
             {
                 t.Price = t.Tours = numString(0);
+                if (t.Equals(t0))
+                    lComb.Text = t.Tours;
             }
 
             updateTotals();

@@ -846,4 +846,15 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         int[] Half(params int[] head) => Lines(head).Take(14).Concat(new[] { 0, 0 }).ToArray();
         Assert.Equal(new[] { Form("Sec_13", Half(1, 1, 1), Half(0x10, 0x10, 0x10)) }, Sent(1));
     }
+
+    [Fact]
+    public void AReversedConditionsRangeLeavesTheWindowOpenWithNoCount()
+    {
+        Fill(Lines(Enumerable.Repeat(0x021, 6).ToArray()));
+        Answer<frmRange>(d => { Find(d, "tFrom").Text = "6"; Find(d, "tUntil").Text = "2"; }, "bSend");
+        Menu("tnaiDef");
+        Assert.Equal((8, 6, 2), (Col(0).ShitaNum.number, Col(0).ShitaNum.tFrom, Col(0).ShitaNum.tUntil));
+        Assert.Equal("--", Get<Label>("lComb").Text);
+        Assert.True(f.Visible);
+    }
 }

@@ -796,10 +796,12 @@ namespace RalnoTia.Modules
             if (tnaiUntil > 0)
             {
                 List<int[]> tempColumns = calculateColumns(this, lines, new Shita(tnaiFrom, tnaiUntil), false);
-
-                foreach (int[] tempLines in tempColumns)
+                if (tempColumns != null)
                 {
-                    cnt += CountTours(tempLines);
+                    foreach (int[] tempLines in tempColumns)
+                    {
+                        cnt += CountTours(tempLines);
+                    }
                 }
             }
 
