@@ -13,7 +13,8 @@ namespace RalnoTia
     /// </summary>
     public class frmSettings : atForm
     {
-        public static float TotoPrice = 1.5f;
+        /// <summary>The price of a Toto column, in whole shekels as the Toto window reckons it.</summary>
+        public static float TotoPrice = 2f;
         public static float LottoPrice = 3f;
         /// <summary>The terminal's serial port, 1-based (COM1 is 1).</summary>
         public static int COMPortIndex = 1;
@@ -45,7 +46,7 @@ namespace RalnoTia
             StartPosition = FormStartPosition.CenterScreen;
             Font = new Font("Arial", 10F);
 
-            nTotoPrice = Number((decimal)TotoPrice, 2);
+            nTotoPrice = Number((decimal)TotoPrice, 0);
             nLottoPrice = Number((decimal)LottoPrice, 2);
             nComPort = Number(COMPortIndex, 0);
             nComPort.Minimum = 1;
@@ -91,7 +92,8 @@ namespace RalnoTia
 
         void bSave_Click(object sender, EventArgs e)
         {
-            TotoPrice = (float)nTotoPrice.Value;
+            // The box shows its value rounded, half away from zero; that is the price taken.
+            TotoPrice = (float)decimal.Round(nTotoPrice.Value, MidpointRounding.AwayFromZero);
             LottoPrice = (float)nLottoPrice.Value;
             COMPortIndex = (int)nComPort.Value;
             isNewTerminal = cbNewTerminal.Checked;

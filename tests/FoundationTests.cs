@@ -25,7 +25,8 @@ public class FoundationTests
             }
             frmSettings.TotoPrice = 0; frmSettings.COMPortIndex = 0; frmSettings.isNewTerminal = true; frmSettings.MessagesUrl = "";
             Program.LoadSettings();
-            Assert.Equal(2.5f, frmSettings.TotoPrice);
+            // The Toto price is whole shekels: 2.5 shows as 3, and 3 is what is kept.
+            Assert.Equal(3f, frmSettings.TotoPrice);
             Assert.Equal(3, frmSettings.COMPortIndex);
             Assert.False(frmSettings.isNewTerminal);
             Assert.Equal("http://127.0.0.1:8765/", frmSettings.MessagesUrl);
