@@ -808,4 +808,43 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         }
         finally { File.Move(sheets + ".away", sheets); }
     }
+
+    // Issue 17: the ratio systems' tables, half-time sending, a reversed conditions range.
+    [Fact]
+    public void RatioSystemsCountAndViewTheirTablesColumns()
+    {
+        int[] Mix(int doubles, int triples) => Lines(Enumerable.Repeat(D1, doubles).Concat(Enumerable.Repeat(TR, triples)).ToArray());
+        foreach (var (lines, item, columns) in new[] { (Mix(6, 1), "m5", 24), (Mix(5, 2), "m5", 36), (Mix(3, 3), "m6", 24), (Mix(6, 2), "m6", 64) })
+        {
+            Fill(lines);
+            Menu(item);
+            Assert.Equal((item, columns.ToString()), (item, Get<Label>("lComb").Text));
+            Click("bView");
+            Assert.Equal((item, columns), (item, Window<frmShowTotoResults>().forms.Sum(x => x.columns.Count)));
+            Window<frmShowTotoResults>().Close();
+        }
+    }
+
+    [Fact]
+    public void AHalfTimeColumnGoesToTheTerminalAsAThirteenForm()
+    {
+        Terminal();
+        Call("selectGame", 13);
+        Fill(Lines(D1, D1, D1).Take(14).ToArray());
+        AnswerSend(clear: true);
+        Click("bSend");
+        int[] Half(params int[] head) => Lines(head).Take(14).Concat(new[] { 0, 0 }).ToArray();
+        Assert.Equal(new[] { Form("Sec_13", Half(1, 1, 1), Half(0x10, 0x10, 0x10)) }, Sent(1));
+    }
+
+    [Fact]
+    public void AReversedConditionsRangeLeavesTheWindowOpenWithNoCount()
+    {
+        Fill(Lines(Enumerable.Repeat(0x021, 6).ToArray()));
+        Answer<frmRange>(d => { Find(d, "tFrom").Text = "6"; Find(d, "tUntil").Text = "2"; }, "bSend");
+        Menu("tnaiDef");
+        Assert.Equal((8, 6, 2), (Col(0).ShitaNum.number, Col(0).ShitaNum.tFrom, Col(0).ShitaNum.tUntil));
+        Assert.Equal("--", Get<Label>("lComb").Text);
+        Assert.True(f.Visible);
+    }
 }
