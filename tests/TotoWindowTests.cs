@@ -809,7 +809,6 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         finally { File.Move(sheets + ".away", sheets); }
     }
 
-    // Issue 17: the ratio systems' tables, half-time sending, a reversed conditions range.
     [Fact]
     public void RatioSystemsCountAndViewTheirTablesColumns()
     {
