@@ -25,8 +25,9 @@ namespace RalnoTia
         public ServerDownloader(int terminal)
         {
             url = string.IsNullOrEmpty(frmSettings.MessagesUrl) ? null : new Uri(frmSettings.MessagesUrl.TrimEnd('/') + "/" + terminal + "/").AbsoluteUri;
+            // The first check comes after one interval, once the menu is up: a report before its window exists hangs its Invoke.
             if (url != null)
-                timer = new Timer(Poll, null, 0, PollMs);
+                timer = new Timer(Poll, null, PollMs, PollMs);
         }
 
         /// <summary>Forgets the reported items, so the next check reports them again.</summary>

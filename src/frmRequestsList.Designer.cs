@@ -63,6 +63,7 @@ namespace RalnoTia
             // 
             this.lReqs.Activation = System.Windows.Forms.ItemActivation.OneClick;
             this.lReqs.AutoArrange = false;
+            this.lReqs.BackColor = System.Drawing.Color.MidnightBlue;
             this.lReqs.BackgroundImage = global::RalnoTia.Properties.Resources.tapisBleu;
             this.lReqs.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.type,

@@ -52,6 +52,8 @@ namespace RalnoTia
                     // Sub-item order is fixed: 0 label, 1 date, 2 time, 3 id, 4 raw type, 5 file
                     // name, 6 content. The handlers read them by index, and only the first four
                     // have columns.
+                    // A refresh while an item is being added has it reported again: a file already listed is not added twice.
+                    foreach (ListViewItem row in lReqs.Items) if (row.SubItems[5].Text == rName) return;
                     ListViewItem item = lReqs.Items.Add(vipName);
                     item.SubItems.Add(date);
                     item.SubItems.Add(time);

@@ -580,28 +580,49 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
     }
 
     [Fact]
-    public void AMessageOpensIntoTheWindow()
+    public void AMessageWaitingAtStartIsListedOnceReadableAndOpensIntoTheWindow()
     {
         Fill(Lines(D1, D1));
         Call("bAdd_Click", null, EventArgs.Empty);
         string message = (string)Call("SerializeToto");
         Call("bCleanAll_Click", null, EventArgs.Empty);
+        string root = Path.Combine(Path.GetTempPath(), "msg" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(root, "12345"));
+        File.WriteAllText(Path.Combine(root, "12345", "p0_toto_4711_26_12_14_09_30.json"), message);
+        var server = Process.Start(new ProcessStartInfo("python3", $"\"{Root}/stubs/msgserver.py\" 0 \"{root}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+        frmSettings.MessagesUrl = "http://127.0.0.1:" + server.StandardOutput.ReadLine();
         var menu = new frmMain();
-        menu.Show();
-        UI.Pump(() => false, 300);
-        foreach (var v in Application.OpenForms.OfType<frmVersion>().ToList()) v.Close();
-        // This window stands where the menu's Toto button puts it once the licence allows (there is none here).
-        typeof(frmMain).GetField("fToto", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(menu, f);
-        Click(Find(menu, "bMsgs"));
-        var list = Window<frmRequestsList>();
-        // As the menu adds what its downloader brings.
-        list.AddItem("p0_toto_4711_23_01_15_10_30.json", message);
-        Answer<frmMsgBox>(null, "lOk");
-        Click(Find(list, "bOpen"));
-        Assert.True(UI.Pump(() => Col(1).isEnabled, 3000));
-        Assert.Equal(Lines(D1, D1), Col(1).Lines);
-        list.Close();
-        menu.Close();
+        try
+        {
+            // A try behind the licence: the downloader the menu's constructor makes when the licence gives terminal 12345.
+            var downloader = new ServerDownloader(12345);
+            typeof(frmMain).GetField("serverDownloader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(menu, downloader);
+            downloader.NewItem += (EventHandler<string>)Delegate.CreateDelegate(typeof(EventHandler<string>), menu, "ServerDownloader_NewItem");
+            menu.Show();
+            UI.Pump(() => false, 300);
+            foreach (var v in Application.OpenForms.OfType<frmVersion>().ToList()) v.Close();
+            // This window stands where the menu's Toto button puts it once the licence allows (there is none here).
+            typeof(frmMain).GetField("fToto", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(menu, f);
+            Assert.True(UI.Pump(() => Window<frmRequestsList>() != null, 15000), "the list opens with the waiting message");
+            var list = Window<frmRequestsList>();
+            var rows = (ListView)Find(list, "lReqs");
+            UI.Pump(() => false, 2000);
+            Assert.Single(rows.Items);
+            Assert.NotEqual(rows.BackColor.ToArgb(), rows.Items[0].ForeColor.ToArgb());
+            Shot("message");
+            Answer<frmMsgBox>(null, "lOk");
+            Click(Find(list, "bOpen"));
+            Assert.True(UI.Pump(() => Col(1).isEnabled, 3000));
+            Assert.Equal(Lines(D1, D1), Col(1).Lines);
+            list.Close();
+        }
+        finally
+        {
+            menu.Close();
+            server.Kill();
+            frmSettings.MessagesUrl = string.Empty;
+            Directory.Delete(root, true);
+        }
     }
 
     [Fact]
