@@ -2,6 +2,7 @@ using System;
 
 using System.Windows.Forms;
 using System.Drawing;
+using System.Drawing.Printing;
 
 
 namespace RalnoTia
@@ -64,6 +65,26 @@ namespace RalnoTia
             Application.DoEvents();
             Program.trace(msg);
             return waitWindow;
+        }
+
+        /// <summary>
+        /// Mono draws printer text 100/72 too large and out of place in Display units; in points scaled
+        /// by 0.72 it lands where it does on Windows (the preview is right as it is). Font heights are
+        /// measured before the call (in Display units they are right, in points they are not); on .NET
+        /// it does nothing.
+        /// </summary>
+        public static void MonoPrinterText(Graphics g, object printDocument)
+        {
+            if (Program.OnMono && !((PrintDocument)printDocument).PrintController.IsPreview) { g.PageUnit = GraphicsUnit.Point; g.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0); }
+        }
+
+        /// <summary>Mono's preview has a ToolBar whose print button (tag 0) does nothing; this makes it print the preview's document.</summary>
+        public static void MonoPreviewPrints(PrintPreviewDialog preview)
+        {
+            if (Program.OnMono)
+                foreach (Control c in preview.Controls)
+                    if (c is ToolBar)
+                        ((ToolBar)c).ButtonClick += (s, a) => { if (0.Equals(a.Button.Tag)) { preview.Document.PrintController = new StandardPrintController(); preview.Document.Print(); } };
         }
 
         public static void UpdateLastWaitWindow(string msg) {

@@ -76,6 +76,7 @@ namespace RalnoTia
 
             // Adds 10% spacing between printed lines.
             float lineHeight = verdana10Font.GetHeight(g) * 1.10F;
+            at.MonoPrinterText(g, sender);
             string line = null;
             // Despite the name, this is lines per page. One line is held back because yPos
             // advances before each draw. For example, a height of 1000 with a lineHeight of 25

@@ -189,6 +189,7 @@ namespace RalnoTia
                 up.WindowState = FormWindowState.Maximized;
                 up.PrintPreviewControl.UseAntiAlias = true;
                 up.PrintPreviewControl.RightToLeft = RightToLeft.Yes;
+                at.MonoPreviewPrints(up);
                 if(up.ShowDialog() == DialogResult.OK)
                 {
                     Close();
@@ -218,7 +219,9 @@ namespace RalnoTia
             string line = null;
 
             // Calculate the number of lines per page.
-            linesPerPage = ppeArgs.MarginBounds.Height / (verdana10Font.GetHeight(g) * 1.1f) - 1;
+            float lineHeight = verdana10Font.GetHeight(g) * 1.1f;
+            at.MonoPrinterText(g, sender);
+            linesPerPage = ppeArgs.MarginBounds.Height / lineHeight - 1;
 
             // Print each line of the file.
             int it = startPage;
@@ -226,7 +229,7 @@ namespace RalnoTia
             {
                 line = lines[it++];
                 // The count + 1 offset leaves the first line one spaced line below the top margin.
-                yPosition = topMargin + (count + 1) * verdana10Font.GetHeight(g) * 1.1f;
+                yPosition = topMargin + (count + 1) * lineHeight;
                 // A line is bold when it has a colon and no equals sign. It is underlined when it
                 // starts with an underscore, which is removed before drawing.
                 bool hl = line.Contains(":") && !line.Contains("=");

@@ -58,10 +58,7 @@ namespace RalnoTia
                         };
                         preview.PrintPreviewControl.RightToLeft = RightToLeft.Yes;
                         preview.PrintPreviewControl.UseAntiAlias = true;
-                        // Mono's preview has a ToolBar whose print button (tag 0) does nothing; it prints here.
-                        foreach (Control c in preview.Controls)
-                            if (c is ToolBar)
-                                ((ToolBar)c).ButtonClick += (s, a) => { if (0.Equals(a.Button.Tag)) { pdoc.PrintController = new StandardPrintController(); pdoc.Print(); } };
+                        at.MonoPreviewPrints(preview);
 
                         // Returns false only when the preview closes with a result other than OK.
                         // Errors are shown in a message box, and the method still returns true.
@@ -96,9 +93,7 @@ namespace RalnoTia
                 // On a printer, Display units are hundredths of an inch, which is the unit
                 // PaperSize uses, so no conversion is needed.
                 g.PageUnit = GraphicsUnit.Display;
-                // Mono draws printer text 100/72 too large and out of place in Display units; in
-                // points scaled by 0.72 it lands where it does on Windows (the preview is right as it is).
-                if (Program.OnMono && !((PrintDocument)sender).PrintController.IsPreview) { g.PageUnit = GraphicsUnit.Point; g.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0); }
+                at.MonoPrinterText(g, sender);
 
                 int numOfCol = 16;  
                 int numOfRow = 44;
