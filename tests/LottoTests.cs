@@ -194,20 +194,49 @@ public class LottoTests
     }
 
     [Fact]
-    public void CustomerPageSumsUpTheSelection()
+    public void CustomerPagePrintsTheSelectionsTotals()
     {
+        string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        Directory.CreateDirectory(dir);
+        var before = Directory.GetFiles(dir);
+        string text = null;
         using (var f = Open())
         {
             Mark(f.tSelections, Range(1, 8));
             Mark(f.tStrongNums, 1);
-            string text = null;
-            Answer(w => w is frmPreview, w => { text = ((frmPreview)w).TextStr; Press(w, "atImageButton1", false); });
+            Answer(w => w is frmPreview, w => { text = ((frmPreview)w).TextStr; Press(w, "bPrint", false); });
+            // The print preview's own print button (the first on its toolbar); the preview is closed once it has printed.
+            Answer(w => w is PrintPreviewDialog, w =>
+            {
+                var doc = ((PrintPreviewDialog)w).Document;
+                bool printed = false;
+                doc.EndPrint += (s, e) => printed |= !doc.PrintController.IsPreview;
+                var bar = w.Controls.OfType<ToolBar>().Single();
+                var r = bar.Buttons[0].Rectangle;
+                UI.Mouse(bar, new Point(r.X + r.Width / 2, r.Y + r.Height / 2), 1);
+                UI.Pump(() => printed, 15000);
+                w.Close();
+            });
             Press(f, "bPrint");
-            Assert.True(UI.Pump(() => text != null && Back(), 15000));
-            Assert.Contains("8 מספרים נבחרו: 1, 2, 3, 4, 5, 6, 7, 8.", text);
-            Assert.Contains("טורים: 4", text.Replace(" :", ":"));
-            Assert.Contains(Nis(4 * frmSettings.LottoPrice), text);
+            Assert.True(UI.Pump(() => text != null && Back(), 30000), Log);
         }
+        Assert.Contains("8 מספרים נבחרו: 1, 2, 3, 4, 5, 6, 7, 8.", text);
+        Assert.Contains("טורים: 4", text.Replace(" :", ":"));
+        Assert.Contains(Nis(4 * frmSettings.LottoPrice), text);
+
+        // Other prints may land beside it: the page is a new PDF with the lines of the forms, rows and prices.
+        // Ghostscript turns some glyphs of a font that mixes Hebrew and digits into pictures, and a line's runs
+        // come out in the page's order, so pdftotext finds each line by its digits.
+        string Digits(string l) => new string(l.Where(c => char.IsDigit(c) || c == '.').OrderBy(c => c).ToArray());
+        var totals = text.Split('\n').Where(l => l.Contains("טפסים") || l.Contains("טורים") || l.Contains("מחיר")).Select(Digits).ToList();
+        Assert.Equal(4, totals.Count);
+        Assert.True(UI.Pump(() => Directory.GetFiles(dir).Except(before).Any(pdf =>
+        {
+            var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            var lines = p.StandardOutput.ReadToEnd().Split('\n').Select(Digits).ToList();
+            p.WaitForExit(5000);
+            return totals.All(lines.Contains);
+        }), 30000));
     }
 
     [Fact]

@@ -548,7 +548,23 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         var games = Get<TotoGames>("totoGames").Games;
         Assert.Equal(games.Count, sheet.Count(l => l.StartsWith("(")));
         Assert.Contains($"({games[0].No}) {games[0].team1} - {games[0].team2}: {TotoData.Combination.ToString(D1)}", sheet);
-        Assert.True(UI.Pump(() => Directory.Exists(pdfDir) && Directory.GetFiles(pdfDir, "*.pdf").Except(before).Any(), 60000));
+        Assert.Contains("_משחק : טוטו16", sheet);
+
+        // Other prints may land beside it: the sheet is a new PDF that holds the heading's game, the system, the
+        // price and each match line (pdftotext -layout; spaces and direction marks aside). Ghostscript turns some
+        // glyphs of a font that mixes Hebrew and Latin into pictures, and a line's runs come out in the page's
+        // order, so a match line is known by its number, marks and punctuation, in any order.
+        string Flat(string l) => new string(l.Where(c => !char.IsWhiteSpace(c) && !char.IsControl(c) && char.GetUnicodeCategory(c) != System.Globalization.UnicodeCategory.Format).ToArray());
+        string Marks(string l) => new string(Flat(l).Where(c => c < '\u0590' || c > '\u05FF').OrderBy(c => c).ToArray());
+        bool Sheet(string pdf)
+        {
+            var p = Process.Start(new ProcessStartInfo("pdftotext", $"-layout \"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
+            var lines = p.StandardOutput.ReadToEnd().Split('\n');
+            p.WaitForExit(5000);
+            return lines.Any(l => Flat(l).Contains("טוטו16")) && sheet.Where(l => l.Contains(" = ")).All(l => lines.Select(Flat).Contains(Flat(l)))
+                && sheet.Where(l => l.StartsWith("(")).All(l => lines.Select(Marks).Contains(Marks(l)));
+        }
+        Assert.True(UI.Pump(() => Directory.Exists(pdfDir) && Directory.GetFiles(pdfDir, "*.pdf").Except(before).Any(Sheet), 60000));
     }
 
     [Fact]
