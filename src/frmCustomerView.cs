@@ -138,6 +138,7 @@ namespace RalnoTia
                 pdi.WindowState = FormWindowState.Maximized;
                 pdi.PrintPreviewControl.RightToLeft = RightToLeft.Yes;
                 pdi.PrintPreviewControl.UseAntiAlias = true;
+                at.MonoPreviewPrints(pdi);
 
                 // The form closes only when the preview returns OK.
                 if (pdi.ShowDialog() == DialogResult.OK)
