@@ -17,7 +17,7 @@ namespace RalnoTia
     /// Modal dialog that sends forms _startForm.._endForm (1-based, inclusive) through the newer or
     /// the older terminal protocol, waiting for each acknowledgment before moving on.
     /// </summary>
-    public partial class frmSendWinnerForms : RalnoTia.Controls.atForm
+    public class frmSendWinnerForms : RalnoTia.Controls.atForm
     {
         private Modules.EGUCommunicator_pre2016 Terminal_pre2016;
         private EGUCommunicator Terminal;
@@ -63,6 +63,27 @@ namespace RalnoTia
                 return "";
             string[] words = { "", "אחד", "שתים", "שלוש", "ארבע", "חמש", "שש", "שבע", "שמונה", "תשע", "עשרה" };
             return words[number];
+        }
+        /// <summary>
+        /// Ordinal words for 0..10; any other value gives "????".
+        /// </summary>
+        public static string NumberToLevel(int n)
+        {
+            switch (n)
+            {
+                case 0: return "אפסי";
+                case 1: return "ראשון";
+                case 2: return "שני";
+                case 3: return "שלישי";
+                case 4: return "רביעי";
+                case 5: return "חמישי";
+                case 6: return "שישי";
+                case 7: return "שביעי";
+                case 8: return "שמיני";
+                case 9: return "תשיעי";
+                case 10: return "עשירי";
+            }
+            return "????";
         }
         /// <summary>
         /// Spells a number in Hebrew words, and numbers above max come back as digits. A negative
