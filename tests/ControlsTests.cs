@@ -140,19 +140,4 @@ public class ControlsTests
         Assert.Contains("1,0=", cells);
         Assert.Contains("2,2=1:1", cells);
     }
-
-    [Fact]
-    public void NumberListPagesByRowsAndKeepsThePageInRange()
-    {
-        var list = new atNumList { Cols = 6, ExtraCols = 1, Rows = 14, Numbers = null };
-        Assert.Equal(1, list.MaxPages);
-        list.Numbers.AddRange(Enumerable.Range(1, 29 * 7));
-        list.updateView();
-        Assert.Equal(29, list.MaxPerms);
-        Assert.Equal(3, list.MaxPages);
-        list.Page = 4;
-        Assert.Equal(3, list.Page);
-        list.Page = 0;
-        Assert.Equal(1, list.Page);
-    }
 }

@@ -13,37 +13,6 @@ using Xunit;
 public class FoundationTests
 {
     [Fact]
-    public void SettingsWindowKeepsWhatIsSavedBetweenRuns()
-    {
-        string file = Path.Combine(Program.Info.LocalDataPath, "settings.txt");
-        string saved = File.Exists(file) ? File.ReadAllText(file) : null;
-        try
-        {
-            using (var f = new frmSettings())
-            {
-                f.Show();
-                f.nTotoPrice.Value = 2.5m;
-                f.nComPort.Value = 3;
-                f.cbNewTerminal.Checked = false;
-                f.tMessagesUrl.Text = "http://127.0.0.1:8765/";
-                f.bSave.PerformClick();
-            }
-            frmSettings.TotoPrice = 0; frmSettings.COMPortIndex = 0; frmSettings.isNewTerminal = true; frmSettings.MessagesUrl = "";
-            Program.LoadSettings();
-            // The Toto price is whole shekels: 2.5 shows as 3, and 3 is what is kept.
-            Assert.Equal(3f, frmSettings.TotoPrice);
-            Assert.Equal(3, frmSettings.COMPortIndex);
-            Assert.False(frmSettings.isNewTerminal);
-            Assert.Equal("http://127.0.0.1:8765/", frmSettings.MessagesUrl);
-        }
-        finally
-        {
-            if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
-            frmSettings.isNewTerminal = true;
-        }
-    }
-
-    [Fact]
     public void LicenceRefusesOnACleanProfileWithNoKey()
     {
         Assert.False(Plug.CheckForKey());

@@ -83,21 +83,30 @@ public class ShellTests
     {
         string file = Path.Combine(Program.Info.LocalDataPath, "settings.txt");
         string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+        var was = (frmSettings.LottoPrice, frmSettings.TotoPrice, frmSettings.COMPortIndex, frmSettings.MessagesUrl);
         try
         {
             using (var m = Menu())
             {
-                UI.WhenOpen<frmSettings>(s => { s.nLottoPrice.Value = 4.5m; s.bSave.PerformClick(); });
+                UI.WhenOpen<frmSettings>(s =>
+                {
+                    s.nLottoPrice.Value = 4.5m; s.nTotoPrice.Value = 2.5m; s.nComPort.Value = 3; s.cbNewTerminal.Checked = false;
+                    s.tMessagesUrl.Text = "http://127.0.0.1:8765/";
+                    s.bSave.PerformClick();
+                });
                 UI.Click(Find<Control>(m, "bSettings"));
             }
-            frmSettings.LottoPrice = 0;
+            frmSettings.LottoPrice = frmSettings.TotoPrice = 0; frmSettings.COMPortIndex = 0; frmSettings.isNewTerminal = true; frmSettings.MessagesUrl = "";
             Program.LoadSettings();
-            Assert.Equal(4.5f, frmSettings.LottoPrice);
+            // The Toto price is whole shekels: 2.5 shows as 3, and 3 is what is kept; the Lotto price keeps its decimals.
+            Assert.Equal((4.5f, 3f, 3, false, "http://127.0.0.1:8765/"),
+                (frmSettings.LottoPrice, frmSettings.TotoPrice, frmSettings.COMPortIndex, frmSettings.isNewTerminal, frmSettings.MessagesUrl));
         }
         finally
         {
             if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
-            frmSettings.LottoPrice = 3f;
+            (frmSettings.LottoPrice, frmSettings.TotoPrice, frmSettings.COMPortIndex, frmSettings.MessagesUrl) = was;
+            frmSettings.isNewTerminal = true;
         }
     }
 

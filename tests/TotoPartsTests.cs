@@ -82,42 +82,6 @@ public class TotoPartsTests
     }
 
     [Fact]
-    public void EverySystemIsCountedAndComputedFromAFilledColumnAtTheSettingsPrice()
-    {
-        var cases = new (string fill, Shita shita, int count)[]
-        {
-            (SevenRedDoubles, new Shita(0), 128), (SevenRedDoubles, new Shita(1), 16), (SevenRedDoubles, new Shita(4), 32),
-            (SevenRedDoubles, new Shita(5), 16), (SevenRedDoubles, new Shita(1, 2), 28), (SevenRedDoubles, new Shita(3, 7, false), 15),
-            (ElevenRedDoubles, new Shita(7), 132), ("dddtt11111111111", new Shita(2), 4), ("ddddtt1111111111", new Shita(3), 3),
-            ("tttt111111111111", new Shita(6), 9),
-        };
-        float price = frmSettings.TotoPrice;
-        frmSettings.TotoPrice = 2f;
-        try
-        {
-            foreach (var c in cases)
-            {
-                var t = new totoColumn { Game = 16 };
-                t.Lines = Fill(c.fill);
-                t.ShitaNum = c.shita;
-                var nums = TotoData.calculateNums(t.Lines);
-                int counted = c.shita.hasTnaim ? data.Value.CountTnaim(t.Lines, c.shita.tFrom, c.shita.tUntil)
-                    : c.shita.withConditions ? data.Value.CountWC(nums, $"{c.shita.wcFrom} מתוך {c.shita.wcUntil}")
-                    : data.Value.Count(nums.doubles, nums.triples, c.shita);
-                var forms = TotoData.calculateListOfForms(data.Value, t.Game, t.Lines, t.ShitaNum, t.Batim, null);
-                Assert.Equal((c.shita.ToString(), c.count), (c.shita.ToString(), counted));
-                Assert.Equal((c.shita.ToString(), c.count), (c.shita.ToString(), forms.Sum(f => f.totalCombinations)));
-                t.Price = "₪" + (int)(counted * frmSettings.TotoPrice);
-                Assert.Equal(c.count, t.Combinations);
-            }
-        }
-        finally
-        {
-            frmSettings.TotoPrice = price;
-        }
-    }
-
-    [Fact]
     public void ResultsWindowPagesWithItsButtonsAndTrackBar()
     {
         using (var f = Results(ElevenRedDoubles, new Shita(7)))

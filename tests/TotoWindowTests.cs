@@ -438,8 +438,7 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         Fill(Lines(Enumerable.Repeat(0x021, 11).ToArray()));
         Menu("m7");
         Assert.Equal(7, Col(0).ShitaNum.number);
-        Assert.Equal(Get<ToolStripMenuItem>("m7").Tag, Get<Label>("lComb").Text);
-        Assert.NotEqual("--", Get<Label>("lComb").Text);
+        Assert.Equal("132", Get<Label>("lComb").Text);  // the rows of Data/Toto/diamond.txt
     }
 
     [Fact]
@@ -449,7 +448,8 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         Answer<frmRange>(d => { d.From = 1; d.Until = 2; }, "bSend");
         Menu("tnaiDef");
         Assert.Equal((8, 1, 2), (Col(0).ShitaNum.number, Col(0).ShitaNum.tFrom, Col(0).ShitaNum.tUntil));
-        Assert.NotEqual("--", Get<Label>("lComb").Text);
+        // Columns with one or two of the three reds, each with either sign of the plain double: (3 + 3) * 2.
+        Assert.Equal("12", Get<Label>("lComb").Text);
     }
 
     [Fact]
@@ -460,12 +460,13 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         Menu("mt1");
         Assert.True(Col(0).ShitaNum.withConditions);
         Assert.Equal((3, 7, false), (Col(0).ShitaNum.wcFrom, Col(0).ShitaNum.wcUntil, Col(0).ShitaNum.wcSpecial));
-        Assert.Equal(Get<ToolStripMenuItem>("mt1").Tag, Get<Label>("lComb").Text);
+        Assert.Equal("15", Get<Label>("lComb").Text);   // the rows of WithConditions/07D00T03R07N-15
 
         Fill(Lines(Enumerable.Repeat(0x021, 6).Concat(new[] { 0x121 }).ToArray()));
         Menu("mi1");
         Assert.True(Col(0).ShitaNum.wcSpecial);
-        Assert.Equal(Get<ToolStripMenuItem>("mi1").Tag, Get<Label>("lComb").Text);
+        // The 15 rows of 3 of 7 (WithConditions/07D00T03R07N-15), the 7 whose last line is not red twice (1 and 2).
+        Assert.Equal("22", Get<Label>("lComb").Text);
     }
 
     [Fact]
