@@ -83,18 +83,15 @@ public class ControlsTests
             Mouse(t, new Point(125, 15), 1);
             Assert.True(Pump(() => calls == 1));
             Assert.Equal(new[] { 3 }, t.ListOfCheckedButtons(BS.Checked));
-            Mouse(t, new Point(125, 15), 1);                // a second click clears the choice
-            Assert.True(Pump(() => calls == 2));
-            Assert.Equal(0, t.CountButtons(BS.Checked));
 
             locked = true;
             Mouse(t, new Point(25, 15), 1);
-            Assert.True(Pump(() => calls == 3));
+            Assert.True(Pump(() => calls == 2));
             Assert.Equal(new[] { 4 }, t.ListOfCheckedButtons(BS.Checked));
         }
         // Clean from outside a handler raises once (Lotto's clean refreshes its totals through it).
         t.Clean(BS.Checked | BS.SpChecked | BS.Hovered);
-        Assert.Equal(4, calls);
+        Assert.Equal(3, calls);
     }
 
     [Fact]

@@ -146,6 +146,25 @@ public class KenoTests
         }
     }
 
+    #region issue 20.3: one-choice rows
+    [Fact]
+    public void ClickingTheLitStakeFormTypeOrFormSizeLeavesItLit()
+    {
+        using (var f = Open())
+        {
+            NineNumbers(f);
+            PointAtSystem(f, 0);                                   // 16 rows
+            Pick(f.tForm, 1, 2);                                   // KENO
+            Pick(f.tPrices, 1, 3);                                 // ₪5
+            Pick(f.tPrices, 1, 3);
+            Pick(f.tForm, 1, 2);
+            Pick(f.tGames, 1, 7);
+            Assert.Equal("0010 01 100", string.Join(" ", f.tPrices.Str, f.tForm.Str, f.tGames.Str));
+            Assert.Equal("6 6 16 16 ₪80", Totals(f));
+        }
+    }
+    #endregion
+
     [Fact]
     public void AutoFillDrawsTheCountAskedFor()
     {
