@@ -146,7 +146,6 @@ public class KenoTests
         }
     }
 
-    #region issue 20.3: one-choice rows
     [Fact]
     public void ClickingTheLitStakeFormTypeOrFormSizeLeavesItLit()
     {
@@ -163,7 +162,6 @@ public class KenoTests
             Assert.Equal("6 6 16 16 ₪80", Totals(f));
         }
     }
-    #endregion
 
     [Fact]
     public void AutoFillDrawsTheCountAskedFor()
