@@ -82,7 +82,8 @@ def check_games(bets, single):
     games = [b.split(":") for b in bets]
     if not games or any(len(g) < 2 or not g[0].isdigit() or g[1] not in MARKS or (single and len(g[1]) > 1) for g in games):
         return "a game's marks do not fit the form"
-    if len({g[0] for g in games}) != len(games):
+    # A game is its number and its programme (template): game 6 of two programmes are two games.
+    if len({(g[0],) + tuple(g[2:]) for g in games}) != len(games):
         return "a game is marked twice"
     return None
 
