@@ -236,6 +236,48 @@ public class WinnerTests : IDisposable
         }
     }
 
+    /// <summary>Clicks the system that shows as text in the systems list.</summary>
+    static void PickSystem(frmWinner f, string text)
+    {
+        UI.Pump(() => f.systems.Any(b => b.ToString() == text), 3000);
+        UI.Mouse(f.bets, new Point(100, 12 + 24 * f.systems.FindIndex(b => b.ToString() == text)), 1);
+    }
+
+    [Fact]
+    public void TwoDoublesOnAOneGameSystemListItsFormsAndSendThem()
+    {
+        using (var t = new Terminal())
+        using (var f = Open())
+        {
+            UI.Pump(() => false, 500);
+            Pick(f, 5, One); Pick(f, 5, X); Pick(f, 6, One); Pick(f, 6, X);
+            PickSystem(f, "2 - 1  =  2");   // w020201: one game a form
+            Assert.Contains("1 טפסים, מחיר ₪2", f.lTotal.Text);
+            UI.WhenOpen<frmRange>(r => r.DialogResult = DialogResult.OK);
+            UI.Click(f.bSend);
+            Assert.True(UI.Pump(() => f.chosen.Count == 0, 20000));
+            Assert.Equal(new[] { "form 1: WINNER HoponaGame 1 2 4:1X:0" }, t.Accepted);
+        }
+    }
+
+    [Fact]
+    public void GameSixOfTwoProgrammesGoesOnOneForm()
+    {
+        using (var t = new Terminal())
+        using (var f = Open())
+        {
+            UI.Pump(() => false, 500);
+            Pick(f, 6, X);
+            f.cbProgram.SelectedIndex = 1;
+            Pick(f, 6, Two);
+            PickSystem(f, "2 - 2  =  1");
+            UI.WhenOpen<frmRange>(r => r.DialogResult = DialogResult.OK);
+            UI.Click(f.bSend);
+            Assert.True(UI.Pump(() => f.chosen.Count == 0, 20000));
+            Assert.Equal(new[] { "form 1: WINNER HoponaGame 2 1 5:X:0 5:2:2" }, t.Accepted);
+        }
+    }
+
     [Fact]
     public void HarmlessMistakesGetTheCodesOwnMessages()
     {
