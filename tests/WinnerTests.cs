@@ -104,6 +104,12 @@ public class WinnerTests : IDisposable
             // The closed programme and the one whose data file is missing are left out.
             Assert.Equal(new[] { "תוכניה ראשית", "ליגות אירופה WL-5001" }, f.cbProgram.Items.Cast<string>());
             Assert.Equal(new DateTime(2026, 12, 16, 19, 0, 0).AddDays(UI.FeedsMoved), f.data.Games[0].date);
+            var g = f.data.Games;
+            Assert.Equal(new[] { "1", "מכבי חיפה", "הפועל באר שבע", "2.10", "3.05", "2.95", "19:00", "D" },
+                new[] { g[0].Id, g[0].home, g[0].guest, g[0].rate1, g[0].ratex, g[0].rate2, g[0].time, g[0].Double });
+            Assert.Null(g[3].ratex);
+            // "3-4" in the exclusions list (Line_CombiCloseList.XML).
+            Assert.Equal(new[] { "4", "3", "12" }, new[] { g[2], g[3], g[8] }.Select(x => string.Join(",", x.Exceptions)));
             Assert.Empty(boxes);
         }
     }
@@ -114,9 +120,16 @@ public class WinnerTests : IDisposable
         using (var f = Open())
         {
             f.cbProgram.SelectedIndex = 1;
-            Assert.Equal(8, f.gamesCount);
-            Assert.Equal("ארסנל/צ'לסי", f.data.Games[0].home);
-            Assert.Equal(2, f.data.Games[0].ProgDay);
+            Assert.Equal(8, f.gamesCount);    // the fictional entry is skipped
+            var g = f.data.Games;
+            Assert.Equal("ארסנל/צ'לסי", g[0].home);
+            Assert.Equal(2, g[0].ProgDay);
+            Assert.Equal(new DateTime(2026, 12, 17, 17, 0, 0, DateTimeKind.Utc).AddDays(UI.FeedsMoved).ToLocalTime(), g[0].date);
+            Assert.Equal(new DateTime(2026, 12, 18, 18, 0, 0, DateTimeKind.Utc).AddDays(UI.FeedsMoved).ToLocalTime(), g[3].date);   // "+02:00"
+            Assert.Equal(new[] { "ליברפול/טוטנהאם", "מעל/מתחת שערים", null }, new[] { g[2].home, g[2].guest, g[2].ratex });
+            Assert.Equal(new[] { 2 }, g[2].Exceptions);
+            Assert.Equal(new[] { "איאקס/פיינורד", "מחצית ראשונה" }, new[] { g[6].home, g[6].guest });   // periodId 102
+            Assert.Equal("S", g[3].Single);
             f.cbProgram.SelectedIndex = 0;
             Assert.Equal(12, f.gamesCount);
         }
@@ -294,37 +307,6 @@ public class WinnerTests : IDisposable
             // With no list of programmes the code offers seven stand-in programmes.
             Assert.Equal(8, f.cbProgram.Items.Count);
         }
-    }
-
-    [Fact]
-    public void FeedParsersReadTheSampleFormats()
-    {
-        var games = new List<G>();
-        games.AddRange(winner.xmlHelper.enumGames(0, root + "/stubs/feeds/Winner.XML", games));
-        Assert.Equal(12, games.Count);
-        Assert.Equal(new[] { "1", "מכבי חיפה", "הפועל באר שבע", "2.10", "3.05", "2.95", "16/12/2026", "19:00", "D" },
-            new[] { games[0].Id, games[0].home, games[0].guest, games[0].rate1, games[0].ratex, games[0].rate2, games[0].day, games[0].time, games[0].Double });
-        Assert.Null(games[3].ratex);
-
-        var doc = winner.RPMDocument.Deserialize(File.ReadAllText(root + "/stubs/feeds/RPMWinnerLinePresentData_2_5001.json"));
-        var prog = doc.getListOfwinnerGames(2, null);
-        Assert.Equal(8, prog.Count);    // the fictional entry is skipped
-        Assert.Equal(new DateTime(2026, 12, 17, 17, 0, 0, DateTimeKind.Utc).ToLocalTime(), prog[0].date);
-        Assert.Equal(new DateTime(2026, 12, 18, 18, 0, 0, DateTimeKind.Utc).ToLocalTime(), prog[3].date);   // "+02:00"
-        Assert.Equal(new[] { "ליברפול/טוטנהאם", "מעל/מתחת שערים", null }, new[] { prog[2].home, prog[2].guest, prog[2].ratex });
-        Assert.Equal(new[] { 2 }, prog[2].Exceptions);
-        Assert.Equal(new[] { "איאקס/פיינורד", "מחצית ראשונה" }, new[] { prog[6].home, prog[6].guest });   // periodId 102
-        Assert.Equal("S", prog[3].Single);
-
-        var list = winner.RPMProgrammList.Deserialize(File.ReadAllText(root + "/stubs/feeds/RPMProgrammList_1.json"));
-        Assert.Equal(new[] { 5001 }, winner.RPMProgrammList.GetPrograms(list).Select(p => p.rpmProgrammeId));
-
-        var w = new winner();
-        Assert.Equal(12, w.loadWinnerGames());
-        w.SelectGames(0, null);
-        Assert.Equal(new[] { 4 }, w.Games[2].Exceptions);    // "3-4" in the exclusions list
-        Assert.Equal(new[] { 3 }, w.Games[3].Exceptions);
-        Assert.Equal(new[] { 12 }, w.Games[8].Exceptions);
     }
 
     [Fact]
