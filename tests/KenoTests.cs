@@ -53,7 +53,7 @@ public class KenoTests
     }
     static string Totals(frmKeno f) => string.Join(" ", f.tGive.Text, f.tTake.Text, f.tForms.Text, f.tRows.Text, f.tPrice.Text);
 
-    /// <summary>Numbers 11-19 picked (the last by a click) on the 7-number form: 7 systems, the first "catch 6, get 6" in 16 rows.</summary>
+    /// <summary>Numbers 11-19 picked (the last by a click) on the 7-number form: 6 systems, the first "catch 6, get 6" in 16 rows.</summary>
     static void NineNumbers(frmKeno f)
     {
         Mark(f.tSelections, Range(11, 18));
@@ -85,13 +85,13 @@ public class KenoTests
             Mark(f.tSelections, Range(11, 17));
             Pick(f.tSelections, 1, 18, 19);
             Assert.Equal("נבחרו 9 מספרים", f.lInfo.Text);
-            Assert.Equal(7, Systems(f).Count);                    // k0709: 4 tables, l0709: 3
+            Assert.Equal(6, Systems(f).Count);                    // k0709: 3 tables, l0709: 3
 
-            Pick(f.tGames, 1, 8);                                 // 8 numbers a row: no table for 9 numbers
-            Assert.Empty(Systems(f));
+            Pick(f.tGames, 1, 8);                                 // 8 numbers a row: l0809, 3 tables
+            Assert.Equal(3, Systems(f).Count);
             Pick(f.tSelections, 3, 20);                           // a fixed number: 7 more from the 9 picked
             Assert.Equal("נבחרו 10 מספרים", f.lInfo.Text);
-            Assert.Equal(7, Systems(f).Count);
+            Assert.Equal(6, Systems(f).Count);
             PointAtSystem(f, 0);
             var rows = f.GenerateResults();
             Assert.Equal(16, rows.Count);
@@ -156,7 +156,7 @@ public class KenoTests
             Assert.True(UI.Pump(() => Gone<frmNum>(), 15000));
             Assert.Equal(10, f.tSelections.CountButtons(BS.Checked));
             Assert.Equal("נבחרו 10 מספרים", f.lInfo.Text);
-            Assert.Equal(7, Systems(f).Count);                    // k0710: 4, l0710: 3
+            Assert.Equal(6, Systems(f).Count);                    // k0710: 3, l0710: 3
         }
     }
 
@@ -289,6 +289,32 @@ public class KenoTests
         Assert.All(list, c => Assert.Equal(1, c.NumPerms));
         Assert.Equal(2, KenoChoice.GetList(null, null, k, 0).Count);
     }
+
+    [Fact]
+    public void EverySystemListedKeepsItsCatchAndGetAndNoTableIsListedTwice()
+    {
+        // The window's three name patterns for rows of `row` numbers picked from n; the tables are
+        // read here, not through the program, whose every read counts towards the licence check.
+        string data = Path.Combine(UI.Repo, "Data");
+        for (int row = 4; row <= 9; row++)
+            for (int n = row + 1; n <= 12; n++)
+            {
+                var seen = new HashSet<string>();
+                foreach (var c in KenoChoice.GetList(Directory.GetFiles(Path.Combine(data, "Millionaire"), $"l{row:00}{n:00}*.txt"),
+                    Directory.GetFiles(Path.Combine(data, "Winner"), $"w{n:00}??{row:00}-*.txt"), Directory.GetFiles(Path.Combine(data, "Keno"), $"k{row:00}{n:00}*.txt"), 9 - row))
+                {
+                    var rows = File.ReadAllLines(c.FilePath).Where(l => l.Trim().Length > 0).Select(l => l.Split(' ').Select(int.Parse).ToArray()).ToList();
+                    // One table can keep several guarantees (a single row of l04051, l04052 and l04053), each its line.
+                    Assert.True(seen.Add($"{c.Give} {c.Take}: " + string.Join("|", rows.Select(r => string.Join(" ", r.OrderBy(x => x))).OrderBy(x => x))), c.FilePath + " is listed twice");
+                    // Whichever Give of the n numbers are drawn, a row holds Take of them.
+                    var masks = rows.Select(r => r.Aggregate(0, (m, x) => m | 1 << x - 1)).ToList();
+                    for (int draw = 0; draw < 1 << n; draw++)
+                        Assert.True(Bits(draw) != c.Give || masks.Max(m => Bits(m & draw)) >= c.Take, c.FilePath);
+                }
+            }
+    }
+
+    static int Bits(int m) { int k = 0; for (; m != 0; m &= m - 1) k++; return k; }
 
     [Fact]
     public void CheckerSplitsLongRowsIntoSevensAndCountsTiers()

@@ -14,8 +14,8 @@ using RalnoTia.Modules;
 using Xunit;
 
 /// <summary>
-/// The Millionaire window opened directly, with the tables in Data/Millionaire (7 marks, 8 to 12
-/// numbers) and, for sending, the terminal stand-in (stubs/terminal) on a socat pty pair.
+/// The Millionaire window opened directly, with the tables in Data/Millionaire (4 to 9 marks, one more
+/// number up to 12) and, for sending, the terminal stand-in (stubs/terminal) on a socat pty pair.
 /// </summary>
 public class MillionaireTests
 {
@@ -238,8 +238,6 @@ public class MillionaireTests
         Assert.Equal(new[] { 39, 6, 2 }, new[] { 1, 2, 3 }.Select(level => d.Count(12, 0, level, 7)));
         // 9 marks with two fixed numbers: the 7-mark tables of the plain numbers.
         Assert.Equal(new[] { 20, 8, 1 }, new[] { 11, 10, 8 }.Select(n => d.Count(n, 2, 1, 9)));
-        // 8 marks with no fixed number: no table has 8 marks.
-        Assert.Equal(0, d.Count(12, 0, 1, 8));
         Assert.Equal(0, d.Count(12, 0, 0, 7));
         // Marks 7 in each case; only 5 to 11 games a form are looked up.
         Assert.Equal(39, d.Count(12, 4, 1, 11));
@@ -262,6 +260,31 @@ public class MillionaireTests
         Assert.Equal(rows.Skip(4).Take(3).Select(r => r.Select(x => plain[x - 1]).Concat(new[] { 1 }).OrderBy(x => x).ToArray()), forms);
         Assert.Equal(2, d.PrepareForms(matrix, 1, 38, 0, 8).Count);
         Assert.Equal(39, d.PrepareForms(matrix, 1, 0, 0, 8).Count);
-        Assert.Empty(d.PrepareForms(matrix, 1, 0, 0, 7));
+        Assert.Empty(d.PrepareForms(matrix, 0, 0, 0, 8));
+    }
+
+    static int Bits(int m) { int n = 0; for (; m != 0; m &= m - 1) n++; return n; }
+
+    [Fact]
+    public void EveryChoiceOfTheWindowHasATableThatKeepsTheGuaranteeOfItsLevel()
+    {
+        // Whichever min(marks, 7) of the plain numbers are drawn, a row holds all of them but the
+        // level (marks = the form's marks less the fixed numbers). The tables are read here, not
+        // through the program, whose every read counts towards the licence check.
+        var d = new MillionaireData();
+        for (int games = 6; games <= 9; games++)
+            for (int fixedNums = 0; fixedNums <= games - 4; fixedNums++)
+                for (int plain = games - fixedNums + 1; plain <= 12; plain++)
+                    for (int level = 1; level <= 3; level++)
+                    {
+                        int marks = games - fixedNums, drawn = Math.Min(marks, 7), count = d.Count(plain, fixedNums, level, (byte)games);
+                        string name = $"l{marks:00}{plain:00}{drawn - level}-{count}.txt";
+                        var rows = TableRows(name);
+                        Assert.True(count > 0 && rows.Count == count, name);
+                        Assert.All(rows, r => Assert.Equal(marks, r.Distinct().Count(x => x >= 1 && x <= plain)));
+                        var masks = rows.Select(r => r.Aggregate(0, (m, x) => m | 1 << x - 1)).ToList();
+                        for (int draw = 0; draw < 1 << plain; draw++)
+                            Assert.True(Bits(draw) != drawn || masks.Max(m => Bits(m & draw)) >= drawn - level, name);
+                    }
     }
 }
