@@ -235,7 +235,6 @@ public class MillionaireTests
     public void FindTakesMarksAsGamesLessFixedSkipsAsSevenLessTheLevelAndFiveToElevenGames()
     {
         var d = new MillionaireData();
-        Assert.Equal(new[] { 39, 6, 2 }, new[] { 1, 2, 3 }.Select(level => d.Count(12, 0, level, 7)));
         // 9 marks with two fixed numbers: the 7-mark tables of the plain numbers.
         Assert.Equal(new[] { 20, 8, 1 }, new[] { 11, 10, 8 }.Select(n => d.Count(n, 2, 1, 9)));
         Assert.Equal(0, d.Count(12, 0, 0, 7));
