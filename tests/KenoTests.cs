@@ -262,15 +262,7 @@ public class KenoTests
         // The printer's lines hold the forms' rows; the PDF's text layer loses some digits, so of it only its pages are counted.
         Assert.Contains("11, 12, 13, 14, 15, 17, 18", lines);
         Assert.Contains("12, 13, 15, 16, 17, 18, 19", lines);
-        Assert.True(UI.Pump(() => Directory.GetFiles(dir).Except(before).Any(p => Text(p).Split('\f').Length == 3), 30000));
-    }
-
-    static string Text(string pdf)
-    {
-        var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-        string s = p.StandardOutput.ReadToEnd();
-        p.WaitForExit(5000);
-        return s;
+        Assert.True(UI.Pump(() => Directory.GetFiles(dir).Except(before).Any(p => UI.PdfText(p).Split('\f').Length == 3), 30000));
     }
 
     [Fact]
@@ -324,11 +316,18 @@ public class KenoTests
                     // One table can keep several guarantees (a single row of l04051, l04052 and l04053), each its line.
                     Assert.True(seen.Add($"{c.Give} {c.Take}: " + string.Join("|", rows.Select(r => string.Join(" ", r.OrderBy(x => x))).OrderBy(x => x))), c.FilePath + " is listed twice");
                     // Whichever Give of the n numbers are drawn, a row holds Take of them.
-                    var masks = rows.Select(r => r.Aggregate(0, (m, x) => m | 1 << x - 1)).ToList();
-                    for (int draw = 0; draw < 1 << n; draw++)
-                        Assert.True(Bits(draw) != c.Give || masks.Max(m => Bits(m & draw)) >= c.Take, c.FilePath);
+                    Assert.True(Keeps(rows, n, c.Give, c.Take), c.FilePath);
                 }
             }
+    }
+
+    /// <summary>Whether, whichever give of the numbers 1..n are drawn, a row holds take of them (every draw tried).</summary>
+    internal static bool Keeps(IEnumerable<int[]> rows, int n, int give, int take)
+    {
+        var masks = rows.Select(r => r.Aggregate(0, (m, x) => m | 1 << x - 1)).ToList();
+        for (int draw = 0; draw < 1 << n; draw++)
+            if (Bits(draw) == give && masks.Max(m => Bits(m & draw)) < take) return false;
+        return true;
     }
 
     static int Bits(int m) { int k = 0; for (; m != 0; m &= m - 1) k++; return k; }

@@ -231,12 +231,7 @@ public class LottoTests
         var totals = text.Split('\n').Where(l => l.Contains("טפסים") || l.Contains("טורים") || l.Contains("מחיר")).Select(Digits).ToList();
         Assert.Equal(4, totals.Count);
         Assert.True(UI.Pump(() => Directory.GetFiles(dir).Except(before).Any(pdf =>
-        {
-            var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            var lines = p.StandardOutput.ReadToEnd().Split('\n').Select(Digits).ToList();
-            p.WaitForExit(5000);
-            return totals.All(lines.Contains);
-        }), 30000));
+            totals.All(UI.PdfText(pdf, layout: true).Split('\n').Select(Digits).ToList().Contains)), 30000));
     }
 
     [Fact]

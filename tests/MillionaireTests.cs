@@ -262,8 +262,6 @@ public class MillionaireTests
         Assert.Empty(d.PrepareForms(matrix, 0, 0, 0, 8));
     }
 
-    static int Bits(int m) { int n = 0; for (; m != 0; m &= m - 1) n++; return n; }
-
     [Fact]
     public void EveryChoiceOfTheWindowHasATableThatKeepsTheGuaranteeOfItsLevel()
     {
@@ -281,9 +279,7 @@ public class MillionaireTests
                         var rows = TableRows(name);
                         Assert.True(count > 0 && rows.Count == count, name);
                         Assert.All(rows, r => Assert.Equal(marks, r.Distinct().Count(x => x >= 1 && x <= plain)));
-                        var masks = rows.Select(r => r.Aggregate(0, (m, x) => m | 1 << x - 1)).ToList();
-                        for (int draw = 0; draw < 1 << plain; draw++)
-                            Assert.True(Bits(draw) != drawn || masks.Max(m => Bits(m & draw)) >= drawn - level, name);
+                        Assert.True(KenoTests.Keeps(rows, plain, drawn, drawn - level), name);
                     }
     }
 }

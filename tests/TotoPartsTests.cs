@@ -171,7 +171,7 @@ public class TotoPartsTests
         Press(Find<Control>(f, "bPrint"));
         Assert.True(f.IsDisposed);
         // Other prints may land beside it: the sheet's PDF is the new one that holds its lines.
-        Assert.True(UI.Pump(() => Directory.Exists(pdfDir) && Directory.GetFiles(pdfDir, "*.pdf").Except(before).Any(pdf => PdfText(pdf).Contains("(16) Home")), 60000));
+        Assert.True(UI.Pump(() => Directory.Exists(pdfDir) && Directory.GetFiles(pdfDir, "*.pdf").Except(before).Any(pdf => UI.PdfText(pdf).Contains("(16) Home")), 60000));
     }
 
     [Fact]
@@ -207,16 +207,6 @@ public class TotoPartsTests
         {
             answer.Dispose();
             terminal.Dispose();
-        }
-    }
-
-    static string PdfText(string pdf)
-    {
-        using (var p = Process.Start(new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
-        {
-            string text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit(10000);
-            return text;
         }
     }
 

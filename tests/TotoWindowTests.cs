@@ -549,9 +549,7 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         string Marks(string l) => new string(Flat(l).Where(c => c < '\u0590' || c > '\u05FF').OrderBy(c => c).ToArray());
         bool Sheet(string pdf)
         {
-            var p = Process.Start(new ProcessStartInfo("pdftotext", $"-layout \"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
-            var lines = p.StandardOutput.ReadToEnd().Split('\n');
-            p.WaitForExit(5000);
+            var lines = UI.PdfText(pdf, layout: true).Split('\n');
             return lines.Any(l => Flat(l).Contains("טוטו16")) && sheet.Where(l => l.Contains(" = ")).All(l => lines.Select(Flat).Contains(Flat(l)))
                 && sheet.Where(l => l.StartsWith("(")).All(l => lines.Select(Marks).Contains(Marks(l)));
         }

@@ -47,6 +47,18 @@ static class UI
         return p;
     }
 
+    /// <summary>The text layer of a printed PDF (pdftotext, read as UTF-8; -layout keeps each line's runs together).</summary>
+    public static string PdfText(string pdf, bool layout = false)
+    {
+        using (var p = Process.Start(new ProcessStartInfo("pdftotext", (layout ? "-layout " : "") + $"\"{pdf}\" -")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, StandardOutputEncoding = System.Text.Encoding.UTF8 }))
+        {
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit(10000);
+            return text;
+        }
+    }
+
     public static bool Pump(Func<bool> until, int ms = 3000)
     {
         var sw = Stopwatch.StartNew();

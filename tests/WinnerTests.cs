@@ -53,16 +53,6 @@ public class WinnerTests : IDisposable
         if (!server.HasExited) { server.Kill(); server.WaitForExit(2000); }
     }
 
-    static Process Start(string exe, string args, List<string> output)
-    {
-        var p = Process.Start(new ProcessStartInfo(exe, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, StandardOutputEncoding = System.Text.Encoding.UTF8 });
-        p.OutputDataReceived += (s, e) => { if (e.Data != null && output != null) lock (output) output.Add(e.Data); };
-        p.ErrorDataReceived += (s, e) => { };
-        p.BeginOutputReadLine();
-        p.BeginErrorReadLine();
-        return p;
-    }
-
     static frmWinner Open()
     {
         var f = new frmWinner { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0) };
@@ -207,10 +197,8 @@ public class WinnerTests : IDisposable
         string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
         Func<bool> printed = () => Directory.Exists(pdfs) && new DirectoryInfo(pdfs).GetFiles("*.pdf").Where(i => i.LastWriteTime >= since).Any(i =>
         {
-            var text = new List<string>();
-            Start("pdftotext", $"\"{i.FullName}\" -", text).WaitForExit(10000);
-            UI.Pump(() => false, 100);
-            lock (text) return text.Any(t => t.Contains("קבל")) && text.Any(t => t.Contains("11"));   // w080605-11
+            string text = UI.PdfText(i.FullName);
+            return text.Contains("קבל") && text.Contains("11");   // w080605-11
         });
         Assert.True(UI.Pump(printed, 30000), "no price list PDF in " + pdfs);
     }
@@ -249,6 +237,14 @@ public class WinnerTests : IDisposable
         }
     }
 
+    /// <summary>Sends every form of the chosen system and waits until the window has cleared its choice.</summary>
+    static void SendAll(frmWinner f)
+    {
+        UI.WhenOpen<frmRange>(r => r.DialogResult = DialogResult.OK);
+        UI.Click(f.bSend);
+        Assert.True(UI.Pump(() => f.chosen.Count == 0, 20000));
+    }
+
     /// <summary>Clicks the system that shows as text in the systems list.</summary>
     static void PickSystem(frmWinner f, string text)
     {
@@ -266,9 +262,7 @@ public class WinnerTests : IDisposable
             Pick(f, 5, One); Pick(f, 5, X); Pick(f, 6, One); Pick(f, 6, X);
             PickSystem(f, "2 - 1  =  2");   // w020201: one game a form
             Assert.Contains("1 טפסים, מחיר ₪2", f.lTotal.Text);
-            UI.WhenOpen<frmRange>(r => r.DialogResult = DialogResult.OK);
-            UI.Click(f.bSend);
-            Assert.True(UI.Pump(() => f.chosen.Count == 0, 20000));
+            SendAll(f);
             Assert.Equal(new[] { "form 1: WINNER HoponaGame 1 2 4:1X:0" }, t.Accepted);
         }
     }
@@ -284,9 +278,7 @@ public class WinnerTests : IDisposable
             f.cbProgram.SelectedIndex = 1;
             Pick(f, 6, Two);
             PickSystem(f, "2 - 2  =  1");
-            UI.WhenOpen<frmRange>(r => r.DialogResult = DialogResult.OK);
-            UI.Click(f.bSend);
-            Assert.True(UI.Pump(() => f.chosen.Count == 0, 20000));
+            SendAll(f);
             Assert.Equal(new[] { "form 1: WINNER HoponaGame 2 1 5:X:0 5:2:2" }, t.Accepted);
         }
     }
