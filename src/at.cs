@@ -70,12 +70,13 @@ namespace RalnoTia
         /// <summary>
         /// Mono draws printer text 100/72 too large and out of place in Display units; in points scaled
         /// by 0.72 it lands where it does on Windows (the preview is right as it is). Font heights are
-        /// measured before the call (in Display units they are right, in points they are not); on .NET
-        /// it does nothing.
+        /// measured in Display units (in points they are not right): Mono hands every page of a print the
+        /// same Graphics, so each page calls it with measured false before it measures, to put it back in
+        /// Display units, and then as it is to set the points. On .NET it does nothing.
         /// </summary>
-        public static void MonoPrinterText(Graphics g, object printDocument)
+        public static void MonoPrinterText(Graphics g, object printDocument, bool measured = true)
         {
-            if (Program.OnMono && !((PrintDocument)printDocument).PrintController.IsPreview) { g.PageUnit = GraphicsUnit.Point; g.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0); }
+            if (Program.OnMono && !((PrintDocument)printDocument).PrintController.IsPreview) { g.PageUnit = measured ? GraphicsUnit.Point : GraphicsUnit.Display; g.Transform = new System.Drawing.Drawing2D.Matrix(measured ? 0.72f : 1, 0, 0, measured ? 0.72f : 1, 0, 0); }
         }
 
         /// <summary>Mono's preview has a ToolBar whose print button (tag 0) does nothing; this makes it print the preview's document.</summary>

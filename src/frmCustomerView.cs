@@ -74,6 +74,7 @@ namespace RalnoTia
             float rightMargin = ppeArgs.MarginBounds.Right;
             float topMargin = ppeArgs.MarginBounds.Top;
 
+            at.MonoPrinterText(g, sender, measured: false);
             // Adds 10% spacing between printed lines.
             float lineHeight = verdana10Font.GetHeight(g) * 1.10F;
             at.MonoPrinterText(g, sender);

@@ -219,6 +219,7 @@ namespace RalnoTia
             string line = null;
 
             // Calculate the number of lines per page.
+            at.MonoPrinterText(g, sender, measured: false);
             float lineHeight = verdana10Font.GetHeight(g) * 1.1f;
             at.MonoPrinterText(g, sender);
             linesPerPage = ppeArgs.MarginBounds.Height / lineHeight - 1;

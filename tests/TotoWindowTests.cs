@@ -533,11 +533,13 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         string pdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
         var before = Directory.Exists(pdfDir) ? Directory.GetFiles(pdfDir, "*.pdf") : new string[0];
         Fill(Lines(D1));
+        Click("bAdd");
+        Fill(Lines(D1));
         List<string> sheet = null;
         Answer<frmCustomerView>(v => { sheet = ((ListView)Find(v, "l")).Items.Cast<ListViewItem>().Select(i => i.Text).ToList(); Shot("sheet"); }, "bPrint");
         Click("bPrint");
         var games = Get<TotoGames>("totoGames").Games;
-        Assert.Equal(games.Count, sheet.Count(l => l.StartsWith("(")));
+        Assert.Equal(2 * games.Count, sheet.Count(l => l.StartsWith("(")));
         Assert.Contains($"({games[0].No}) {games[0].team1} - {games[0].team2}: {TotoData.Combination.ToString(D1)}", sheet);
         Assert.Contains("_משחק : טוטו16", sheet);
 
@@ -553,7 +555,27 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
             return lines.Any(l => Flat(l).Contains("טוטו16")) && sheet.Where(l => l.Contains(" = ")).All(l => lines.Select(Flat).Contains(Flat(l)))
                 && sheet.Where(l => l.StartsWith("(")).All(l => lines.Select(Marks).Contains(Marks(l)));
         }
-        Assert.True(UI.Pump(() => Directory.Exists(pdfDir) && Directory.GetFiles(pdfDir, "*.pdf").Except(before).Any(Sheet), 60000));
+        string printed = null;
+        Assert.True(UI.Pump(() => Directory.Exists(pdfDir) && (printed = Directory.GetFiles(pdfDir, "*.pdf").Except(before).FirstOrDefault(Sheet)) != null, 60000));
+
+        // A page a set. Mono hands every page the same Graphics: the second page's lines are as far apart as the
+        // first's, to a point. Ghostscript gives some glyphs odd boxes in the text layer, so the lines are found in
+        // the pages' pictures (72 dpi, grey): a line starts where a run of rows with ink does, and a page's spacing
+        // is the usual gap between those starts.
+        string prefix = Path.Combine(Path.GetTempPath(), "sheet" + Guid.NewGuid().ToString("N"));
+        Process.Start(new ProcessStartInfo("pdftoppm", $"-q -gray -r 72 -f 1 -l 2 \"{printed}\" \"{prefix}\"") { UseShellExecute = false }).WaitForExit(30000);
+        var spacing = Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(prefix) + "*.pgm").OrderBy(p => p).Select(p =>
+        {
+            var pgm = File.ReadAllBytes(p);
+            File.Delete(p);
+            var size = System.Text.Encoding.ASCII.GetString(pgm, 0, 20).Split(new[] { ' ', '\n' }).Skip(1).Take(2).Select(int.Parse).ToArray();
+            int width = size[0], data = pgm.Length - size[0] * size[1];
+            var ink = Enumerable.Range(0, size[1]).Select(y => Enumerable.Range(data + y * width, width).Any(i => pgm[i] < 128)).ToList();
+            var starts = Enumerable.Range(1, size[1] - 1).Where(y => ink[y] && !ink[y - 1]).ToList();
+            return starts.Zip(starts.Skip(1), (a, b) => b - a).OrderBy(g => g).ElementAt((starts.Count - 1) / 2);
+        }).ToList();
+        Assert.Equal(2, spacing.Count);
+        Assert.InRange(spacing[1], spacing[0] - 1, spacing[0] + 1);
     }
 
     [Fact]
