@@ -20,10 +20,8 @@ public class ServerDownloaderTests : IDisposable
     public ServerDownloaderTests()
     {
         Directory.CreateDirectory(root);
-        server = Process.Start(new ProcessStartInfo("python3", $"\"{UI.Repo}/stubs/msgserver.py\" 0 \"{root}\"") { UseShellExecute = false, RedirectStandardOutput = true });
-        var port = server.StandardOutput.ReadLineAsync();
-        Assert.True(port.Wait(10000), "message server did not start");
-        frmSettings.MessagesUrl = "http://127.0.0.1:" + port.Result;
+        server = UI.Messages(root, out string url);
+        frmSettings.MessagesUrl = url;
     }
 
     public void Dispose()

@@ -616,8 +616,8 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         string root = Path.Combine(Path.GetTempPath(), "msg" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(root, "12345"));
         File.WriteAllText(Path.Combine(root, "12345", "p0_toto_4711_26_12_14_09_30.json"), message);
-        var server = Process.Start(new ProcessStartInfo("python3", $"\"{Root}/stubs/msgserver.py\" 0 \"{root}\"") { UseShellExecute = false, RedirectStandardOutput = true });
-        frmSettings.MessagesUrl = "http://127.0.0.1:" + server.StandardOutput.ReadLine();
+        var server = UI.Messages(root, out string url);
+        frmSettings.MessagesUrl = url;
         var menu = new frmMain();
         try
         {

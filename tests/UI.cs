@@ -47,6 +47,16 @@ static class UI
         return p;
     }
 
+    /// <summary>Starts the message server stand-in on a free port, serving root's folders; url is its address, for frmSettings.MessagesUrl.</summary>
+    public static Process Messages(string root, out string url)
+    {
+        var p = Process.Start(new ProcessStartInfo("python3", $"\"{Repo}/stubs/msgserver.py\" 0 \"{root}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+        var port = p.StandardOutput.ReadLineAsync();
+        Xunit.Assert.True(port.Wait(10000), "message server did not start");
+        url = "http://127.0.0.1:" + port.Result;
+        return p;
+    }
+
     /// <summary>The text layer of a printed PDF (pdftotext, read as UTF-8; -layout keeps each line's runs together).</summary>
     public static string PdfText(string pdf, bool layout = false)
     {
