@@ -77,7 +77,7 @@ namespace RalnoTia
             get
             {
                 string Res = AssemblyVersion.Trim();
-                while (Res[0]=='0' || Res[0]=='.')
+                while (Res.Length > 0 && (Res[0]=='0' || Res[0]=='.'))
                     Res = Res.Substring(1).Trim();
                 return Res;
             }
