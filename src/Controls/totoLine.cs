@@ -231,10 +231,13 @@ namespace RalnoTia.Controls
                 for (int i = 1; i <= NumOfLines; i++)
                 {
                     getNum(i).Text = i.ToString();
+                    getLine(i).DisplaySelection = true;
+                    getLine(i).BackColor = Color.Transparent;
                     // Outside set mode, rows beyond the count are hidden; set mode blanks them
                     // instead.
                     getLine(i).Visible = i <= numOfLines;
                 }
+                Highlighted = _highlighted;
             }
             Invalidate();
 
