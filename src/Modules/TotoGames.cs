@@ -64,8 +64,7 @@ namespace RalnoTia.Modules
 
         public bool LoadData(DateTime date = default(DateTime))
         {
-            loadTotoGames(date);
-            return true;
+            return loadTotoGames(date) != 0;
         }
 
         /// <summary>
