@@ -38,7 +38,7 @@ namespace RalnoTia
             System.Windows.Forms.Form waitWindow = new Form()
             {
                 Name = "frmWaitWindow",
-                Parent = frm,
+                Owner = frm,
                 Height = 150,
                 Width = 500,
                 StartPosition = FormStartPosition.CenterScreen,
