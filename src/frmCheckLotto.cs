@@ -105,6 +105,7 @@ namespace RalnoTia
                 this.lWarn.Text = "נבחרו יותר משישה מספרים";
                 this.lWarn.Visible = true;
                 this.t8.Text = this.t7.Text = this.t6.Text = this.t5.Text = this.t4.Text = this.t3.Text = this.t2.Text = this.t1.Text = "-";
+                this._pricesData.Clear();
                 return;
             }
 
