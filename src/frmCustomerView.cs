@@ -184,6 +184,8 @@ namespace RalnoTia
             if (txt.Contains('\x000C'))
                 txt = "________________________________________________________________";
             g.DrawString(txt, ft, Brushes.Black, x, y, new StringFormat(StringFormatFlags.DirectionRightToLeft));
+            if (ft != this.Font)
+                ft.Dispose();
         }
     }
 }
