@@ -47,15 +47,17 @@ namespace RalnoTia
             {
                 lNum.Text = t1.Text = t2.Text = t3.Text = t4.Text = t5.Text = t6.Text = "-";
                 lWarn.Visible = false;
+                _pricesData.Clear();
                 return;
             }
             lNum.Text = "נבחרו " + sel_numbers.ToStrNum() + " מספרים";
-            // Above 17 picks the counters show "-" and the earlier _pricesData is left as it was.
+            // Above 17 picks the counters show "-" and _pricesData is emptied.
             if (sel_numbers > 17)
             {
                 lWarn.Text = "נבחרו יותר מ-17 מספרים";
                 lWarn.Visible = true;
                 t1.Text = t2.Text = t3.Text = t4.Text = t5.Text = t6.Text = "-";
+                _pricesData.Clear();
                 return;
             }
 
