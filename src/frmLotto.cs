@@ -378,9 +378,9 @@ namespace RalnoTia
                 return 0;
             }
 
-            // A 7-number form needs at least four checked strong numbers before any action,
-            // because ProcessFile's mode 72 draws four distinct ones per row from them.
-            if (numGames == 7  && numStrg < 4 && (summary || preview || Send || Check))
+            // In strong and fixed modes a 7-number form needs at least four checked strong numbers
+            // before any action, because ProcessFile's mode 72 draws four distinct ones per row from them.
+            if (numGames == 7  && numStrg < 4 && (this.tStrong.Checked(2) || this.tStrong.Checked(3)) && (summary || preview || Send || Check))
             {
                 Program.MessageBoxShow("לא נבחרו מספיק מספרים חזקים", "אופס...", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
                 return 0;
@@ -388,7 +388,7 @@ namespace RalnoTia
 
             // This also keeps ProcessFile's strong-mode draw from running on an empty list, where
             // its loop would never advance.
-            if (numStrg == 0 && (summary || preview || Send || Check))
+            if (numStrg == 0 && (this.tStrong.Checked(2) || this.tStrong.Checked(3)) && (summary || preview || Send || Check))
             {
                 Program.MessageBoxShow("לא נבחרו מספיק מספרים חזקים", "אופס...", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
                 return 0;
