@@ -134,7 +134,7 @@ namespace RalnoTia {
 					ret = true;
 					break;
 				case "toto":
-					if (frmMainThis.fToto == null) {
+					if (frmMainThis.fToto == null || frmMainThis.fToto.IsDisposed || frmMainThis.fToto.WindowState != FormWindowState.Normal || !frmMainThis.fToto.Visible) {
 						frmMainThis.Invoke((MethodInvoker)(() => { frmMainThis.bToto_Click(null, null); }));
 						// Polls up to 10 times at 500 ms, so it waits at most about 5 seconds for
 						// the Toto window to be shown in the normal state.
@@ -143,9 +143,9 @@ namespace RalnoTia {
 							System.Threading.Thread.Sleep(500);
 						}
 					} 
-					if (frmMainThis.fToto != null && frmMainThis.fToto.WindowState == FormWindowState.Normal && !frmMainThis.fToto.Visible) 
+					if (frmMainThis.fToto != null && !frmMainThis.fToto.IsDisposed && frmMainThis.fToto.WindowState == FormWindowState.Normal && !frmMainThis.fToto.Visible) 
 						frmMainThis.fToto.Visible = true;
-					if (frmMainThis.fToto != null && frmMainThis.fToto.WindowState == FormWindowState.Normal && frmMainThis.fToto.Visible) {
+					if (frmMainThis.fToto != null && !frmMainThis.fToto.IsDisposed && frmMainThis.fToto.WindowState == FormWindowState.Normal && frmMainThis.fToto.Visible) {
 						ret = false;
 						// Invoke is synchronous, so ret holds the LoadJson result before the break
 						// below reads it.
