@@ -66,9 +66,10 @@ namespace RalnoTia
             }
             set
             {
-                // The Min check runs second, so Min wins. With Until 3 and Min 5, a value of 7
+                // The Min check runs last, so Min wins. With Until 3 and Min 5, a value of 7
                 // becomes 3, then 5.
                 if ( UpDownMode == 1 && value > this.Until ) value = this.Until;
+                if ( value > Max ) value = Max;
                 if ( value < Min ) value = Min;
                 this.tFrom.Text = value.ToString( CultureInfo.InvariantCulture );
                 // lSend is relabelled only while it holds the built-in text, so a custom SendText
@@ -88,6 +89,7 @@ namespace RalnoTia
             set
             {
                 if ( UpDownMode == 1 && value < this.From ) value = this.From;
+                if ( value < Min ) value = Min;
                 if ( value > Max ) value = Max;
                 this.tUntil.Text = value.ToString( CultureInfo.InvariantCulture );
                 if ( lSend.Text.Contains( "שלח ט" ) )
