@@ -160,18 +160,17 @@ namespace RalnoTia
             Terminal.Close();
             Terminal = null;
 
-            // Count is currentForm - _startForm. For range 3..7 stopping at form 5, it reports 2
-            // sent.
+            // Count is the number of forms the terminal acknowledged, taken from formStatus.
             if (this.currentForm > this._startForm && this.currentForm <= this._endForm)
             {
-                Program.MessageBoxShow("לפני התקלה, " + (this.currentForm - this._startForm).ToString() + " טפסים נשלחו בהצלחה \nשאר הטפסים לא ישלחו!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
+                Program.MessageBoxShow("לפני התקלה, " + this.formStatus.Count(s => s).ToString() + " טפסים נשלחו בהצלחה \nשאר הטפסים לא ישלחו!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
             }
             else if (this.currentForm > this._endForm)
             {
                 string temp = "";
                 if (msg != null)
                     temp = "למרות התקלה, ";
-                Program.MessageBoxShow(temp + (this.currentForm - this._startForm).ToString() + " טפסים נשלחו בהצלחה ", "Info", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
+                Program.MessageBoxShow(temp + this.formStatus.Count(s => s).ToString() + " טפסים נשלחו בהצלחה ", "Info", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
             }
             return true;
         }
@@ -276,6 +275,11 @@ namespace RalnoTia
 
         private void bStop_Click(object sender, EventArgs e)
         {
+            if (Terminal != null)
+            {
+                Terminal.Close();
+                Terminal = null;
+            }
             this.Close();
         }
     }
