@@ -452,8 +452,8 @@ namespace RalnoTia
 
         private bool sendCurrentForm(RalnoTia.EGUCommunicator.gameTypes _gType)
         {
-            // Returns false once every form is sent, so the caller skips polling and goes straight
-            // to the completion check.
+            // Returns false once every form is sent, or when a send fails, so the caller skips
+            // polling and goes straight to the completion check.
             if (currentForm > _endForm)
                 return false;
             pProgress.Value = currentForm;
@@ -521,6 +521,7 @@ namespace RalnoTia
                         this.Close();
                         return false;
                     }
+                    return false;
                 }
             }
             else if (Terminal_pre2016 != null)
@@ -533,6 +534,7 @@ namespace RalnoTia
                         this.Close();
                         return false;
                     }
+                    return false;
                 }
             }
             else return false;
