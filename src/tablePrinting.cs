@@ -115,13 +115,13 @@ namespace RalnoTia
                         int _colIndex = 0;
                         int colUsed = 0;
 
-                        for (int c = 0; printedCol < numOfCol && c < _numOfColumns; c++)
+                        for (int c = 0; printedCol < numOfCol && c <= _numOfColumns; c++)
                         {
                             int _rowIndex = 0;
                             int _printedRow = 0;
                             for (int i = 0; i < numOfRow; i++)
                             {
-                                if (i + offsetRow <= _numOfRows && c + offsetCol <= _numOfColumns)
+                                if (i > 0 && c > 0 && i + offsetRow <= _numOfRows && c + offsetCol <= _numOfColumns)
                                     if (_getItemDelegate(offsetCol + c - 1, offsetRow + i - 1) != null)
                                         _printedRow++;
                             }
