@@ -190,6 +190,15 @@ public class LottoTests
             Assert.Equal(6, max);
             Assert.Equal(84, rows);
             Assert.Equal(new[] { 2, 3, 6, 5, 1 }, pages);
+
+            // Random strong numbers need none checked: the preview opens all the same.
+            f.tStrongNums.Clean(BS.Checked);
+            f.tStrong.SetButtonState(3, BS.None);
+            f.tStrong.SetButtonChecked(1);
+            bool random = false;
+            Answer(w => w is frmPreview, w => { random = true; Press(w, "atImageButton1", false); });
+            Press(f, "atImageButton4");
+            Assert.True(UI.Pump(() => random && Back(), 15000), Log);
         }
     }
 
@@ -275,7 +284,7 @@ public class LottoTests
         {
             SixOfEight(f, 1);
             string[] tiers = null;
-            string prizes = null;
+            string prizes = null, over = null;
             Answer(w => w is frmCheckLotto, w =>
             {
                 var c = (frmCheckLotto)w;
@@ -285,6 +294,11 @@ public class LottoTests
                 Answer(x => x is frmShowLongString, x => { prizes = ((frmShowLongString)x).tText.Text; Press(x, "bClose", false); });
                 Press(c, "atImageButton1");
                 UI.Pump(() => prizes != null, 15000);
+                // A seventh number blanks the tiers, and the list has no prizes left either.
+                Pick(c.tSelections, 10);
+                Answer(x => x is frmShowLongString, x => { over = ((frmShowLongString)x).tText.Text; Press(x, "bClose", false); });
+                Press(c, "atImageButton1");
+                UI.Pump(() => over != null, 15000);
                 Press(c, "bClose", false);
             });
             Press(f, "bCheck");
@@ -293,6 +307,7 @@ public class LottoTests
             Assert.Equal(new[] { "-", "-", "3", "-", "15", "-", "10", "-" }, tiers);
             Assert.Contains("קומבינציה 1, טופס=1, שורה=1,  מספרים :  1  +  6, 5, 4, 3, 2, 1", prizes);
             Assert.Equal(28, prizes.Split('\n').Count(l => l.StartsWith("קומבינציה")));
+            Assert.Equal("אין פרסים", over);
         }
     }
 
