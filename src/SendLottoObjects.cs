@@ -636,17 +636,16 @@ namespace RalnoTia
             Terminal.Close();
             Terminal = null;
 
-            // currentForm is the next form to send, so currentForm - _startForm is the number
-            // already sent. After 10 of 10 forms it is 11, and the message reports 10.
+            // The count is the number of forms the terminal acknowledged, taken from formStatus.
             if (currentForm > 0 && currentForm < _endForm)
             {
-                Program.MessageBoxShow("לפני התקלה, " + (currentForm - _startForm).ToString() + " טפסים נשלחו בהצלחה \nשאר הטפסים לא ישלחו!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
+                Program.MessageBoxShow("לפני התקלה, " + formStatus.Count(s => s).ToString() + " טפסים נשלחו בהצלחה \nשאר הטפסים לא ישלחו!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
             }
             else if (currentForm >= _endForm)
             {
                 string pfx = "";
                 if (msg != null) pfx = "למרות התקלה, ";
-                Program.MessageBoxShow(pfx + (currentForm - _startForm).ToString() + " טפסים נשלחו בהצלחה ", "Info", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
+                Program.MessageBoxShow(pfx + formStatus.Count(s => s).ToString() + " טפסים נשלחו בהצלחה ", "Info", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
             }
             return true;
         }
@@ -678,6 +677,7 @@ namespace RalnoTia
             }
             // One batch goes out per tick. The 300 ms timer keeps ticking until currentForm passes
             // _endForm.
+            int first = currentForm;
             if (sendCurrentForm())
             {
                 //Wait
@@ -687,14 +687,10 @@ namespace RalnoTia
 
                     if (Terminal.Acknowledged == true)
                     {
-                        // sendCurrentForm has already advanced currentForm, so currentForm - 1 is
-                        // the 1-based number of the last form sent. For example, after form 3 it
-                        // is 4 and formStatus[3] is set. Once the final batch is out, currentForm
-                        // exceeds _endForm and nothing is recorded.
-                        if (currentForm > _endForm) break;
-
+                        // sendCurrentForm has already advanced currentForm, so the batch is forms
+                        // first to currentForm - 1 (1-based), and each of them is recorded.
                         //success
-                        formStatus[currentForm - 1] = true;
+                        for (int k = first; k < currentForm; k++) formStatus[k] = true;
                         break;
                     }
                     else if (Terminal.NACK == true || Terminal.Error == true)
