@@ -680,6 +680,7 @@ namespace RalnoTia
             int first = currentForm;
             if (sendCurrentForm())
             {
+                bool acknowledged = false;
                 //Wait
                 for (int i = 0; i < 300; i++)
                 {
@@ -691,6 +692,7 @@ namespace RalnoTia
                         // first to currentForm - 1 (1-based), and each of them is recorded.
                         //success
                         for (int k = first; k < currentForm; k++) formStatus[k] = true;
+                        acknowledged = true;
                         break;
                     }
                     else if (Terminal.NACK == true || Terminal.Error == true)
@@ -704,6 +706,8 @@ namespace RalnoTia
                         break;
                     }
                 }
+                // A refused or unanswered batch is sent again on the next tick.
+                if (!acknowledged) currentForm = first;
                 System.Threading.Thread.Sleep(250);
             }
 

@@ -155,11 +155,11 @@ namespace RalnoTia
                     {
                         // Index 0..69 covers the 70 buttons. Adding retries until it finds a
                         // button in no checked state. Removing retries until it hits a checked
-                        // one.
+                        // one, or a special-checked one once no plain checked one is left.
                         toSelectCnt = rand.Next(70);
                         if (cnt > lastval)
                         {
-                            if (tSelections.Checked(toSelectCnt)) { tSelections.SetButtonState(toSelectCnt, winnerTable.ButtonState.None); removed = true; break; } 
+                            if (tSelections.Checked(toSelectCnt) || (tSelections.AnyChecked(toSelectCnt) && tSelections.CountButtons(winnerTable.ButtonState.Checked) == 0)) { tSelections.SetButtonState(toSelectCnt, winnerTable.ButtonState.None); removed = true; break; } 
                             continue;
                         }
                         if (!tSelections.AnyChecked(toSelectCnt)) break;

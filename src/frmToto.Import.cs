@@ -95,6 +95,8 @@ namespace RalnoTia
 
                             foreach (char c in s)
                             {
+                                // A 17th sign is counted but not stored, so the token is ignored below.
+                                if (n == a.Length && "12Xx4".IndexOf(c) >= 0) { n++; break; }
                                 // Each sign is stored as a single bit in its own hex digit: '1' is
                                 // 1, '2'/'X'/'x' is 16, '4' is 256.
                                 switch (c)
@@ -107,8 +109,8 @@ namespace RalnoTia
                                 }
                             }
 
-                            // Tokens that are long enough but give fewer than 14 signs are
-                            // ignored, and the rest of the line is searched.
+                            // Tokens that are long enough but give fewer than 14 signs, or more
+                            // than 16, are ignored, and the rest of the line is searched.
                             if ( n >= 14 && n <= 16 )
                             {
                                 // When the current form refuses a column, it is closed and a fresh
@@ -248,13 +250,14 @@ namespace RalnoTia
 
                     // Each reply line starts with a type letter and one separator character, which
                     // Substring(2) drops. E is an error message, F is image data, K is column
-                    // data. Lines with any other letter are ignored.
+                    // data. Blank lines and lines with any other letter are ignored.
                     string[] lines = res.Split('\n');
 
                     foreach (string s0 in lines)
                     {
                         string cres = s0.Trim();
-                        
+                        if (cres.Length == 0) continue;
+
                         if (cres[0] == 'E')
                         {
                             cres = cres.Substring(2).Trim();

@@ -174,6 +174,14 @@ public class KenoTests
             Assert.Equal(10, f.tSelections.CountButtons(BS.Checked));
             Assert.Equal("נבחרו 10 מספרים", f.lInfo.Text);
             Assert.Equal(6, Systems(f).Count);                    // k0710: 3, l0710: 3
+
+            // Asked for fewer than the fixed numbers: the plain ones go, then fixed ones.
+            foreach (int n in f.tSelections.ListOfCheckedButtons(BS.Checked).Take(3)) f.tSelections.SetButtonState(n - f.tSelections.StartCount, BS.SpChecked);
+            Answer(w => w is frmNum, w => { ((frmNum)w).Num = 2; Press(w, "bSend", false); });
+            UI.Pump(() => false, 600);                           // not a double click
+            Press(f, "bAuto");
+            Assert.True(UI.Pump(() => Gone<frmNum>(), 15000));
+            Assert.Equal((0, 2), (f.tSelections.CountButtons(BS.Checked), f.tSelections.CountButtons(BS.SpChecked)));
         }
     }
 

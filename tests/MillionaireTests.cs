@@ -152,7 +152,8 @@ public class MillionaireTests
         float price = frmSettings.TotoPrice;
         frmSettings.TotoPrice = 2.5f;
         string done = null;
-        var terminal = new Terminal();
+        // The terminal refuses the first batch: it is sent again.
+        var terminal = new Terminal("--busy 1");
         try
         {
             using (var f = Open())

@@ -250,6 +250,10 @@ public class TotoPartsTests
         Assert.Equal(new[] { 5 }, TotoData.GetPriceLevel(Fill("xxxx111111111111"), result));
         Assert.Equal(new[] { 0 }, TotoData.GetPriceLevel(Fill("xxxxx11111111111"), result));
         Assert.Equal(new[] { 1, 2, 2, 2, 3, 3 }, TotoData.GetPriceLevel(Fill("dt11111111111111"), result).OrderBy(v => v));
+        // Red marks count as black ones: a red double, a red triple and a red single.
+        var reds = Fill("DT11111111111111");
+        reds[2] = 0x002;
+        Assert.Equal(new[] { 1, 2, 2, 2, 3, 3 }, TotoData.GetPriceLevel(reds, result).OrderBy(v => v));
         Assert.Equal(new[] { 1 }, TotoData.GetPriceLevel(new int[16].Select((v, i) => i < 13 ? 0x001 : 0).ToArray(), result));
 
         using (var f = Results(SevenRedDoubles, new Shita(1)))

@@ -796,6 +796,8 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
         Assert.Equal(new[] { 1, 0x10, 0x10, 0x100, 1 }, forms[0].columns[0].Take(5));
         Assert.Equal(0, forms[1].columns[0][15]);
         Assert.Equal(16, ((List<TotoData.FormOfColumns>)Call("processStrFile", "1111111111111111")).Single().game);
+        // A token of 17 signs is passed over for the next one.
+        Assert.Equal(15, ((List<TotoData.FormOfColumns>)Call("processStrFile", "11111111111111111 " + fifteen)).Single().game);
 
         // A file with nothing to send says so.
         string file = Path.Combine(Path.GetTempPath(), $"toto-{Guid.NewGuid():N}.str");

@@ -123,6 +123,11 @@ public class WinnerTests : IDisposable
             f.cbProgram.SelectedIndex = 0;
             Assert.Equal(12, f.gamesCount);
         }
+        // An entry whose market has no outcome shows no rate and no result.
+        var doc = winner.RPMDocument.Deserialize(File.ReadAllText(Path.Combine(root, "stubs", "feeds", "RPMWinnerLinePresentData_2_5001.json")));
+        doc.exportedProgrammeEntries[0].market.outcomes.Clear();
+        var none = doc.exportedProgrammeEntries[0].toWinnerGame(2, new List<G>());
+        Assert.Equal(("0", (string)null, (string)null), (none.rate1, none.ratex, none.RealResult));
     }
 
     [Fact]

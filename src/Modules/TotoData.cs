@@ -1979,10 +1979,10 @@ namespace RalnoTia.Modules
 
             foreach (Combination c in dataWC)
             {
-                if (useAllTriples && c.triples == 0 && c.doubles == nums1 && c.reds == reds)
+                if (useAllTriples && c.triples == 0 && c.doubles == nums1 && c.nums == nums1 && c.reds == reds)
                     return c.count;
                 else
-                if (!useAllTriples && c.triples == nums.rTriplesWC && c.doubles == nums.rDoublesWC && c.reds == reds)
+                if (!useAllTriples && c.triples == nums.rTriplesWC && c.doubles == nums.rDoublesWC && c.nums == nums1 && c.reds == reds)
                     return c.count;
             }
 
@@ -2054,11 +2054,11 @@ namespace RalnoTia.Modules
         }
 
         /// <summary>
-        /// Splits the ticket column into single-check columns, with reds and flags dropped by &amp;
-        /// 0xFFF. For each one, level = lines marked - lines hit + 1, and levels above 5 are
-        /// dropped. A result line hits when it is nonzero and all its bits are in the ticket line.
-        /// Example: 16 marked lines with 14 hits give level 3. Returns [0] when no level is
-        /// reached.
+        /// Splits the ticket column into single-check columns, with reds turned black by ResetReds
+        /// and flags dropped by &amp; 0xFFF. For each one, level = lines marked - lines hit + 1,
+        /// and levels above 5 are dropped. A result line hits when it is nonzero and all its bits
+        /// are in the ticket line. Example: 16 marked lines with 14 hits give level 3. Returns [0]
+        /// when no level is reached.
         /// </summary>
         public static List<int> GetPriceLevel(int[] cLines, int[] lines)
         {
@@ -2070,7 +2070,7 @@ namespace RalnoTia.Modules
 
             for (int i = 0; i < cLines.Length; i++)
             {
-                int v = cLines[i] & 0xFFF;
+                int v = label1x2.ResetReds(cLines[i]) & 0xFFF;
                 int chk = label1x2.NumberOfChecks(v);
 
                 if (chk <= 1)

@@ -4,6 +4,7 @@
 //   F:<file>                          the scanned "image" of the sheets
 //   K:{(0=X|1=1|2=1X|...)(...)}{...}  the forms: '{' starts a sheet, '(' a column, row=marks ('*' standing)
 //   E:NoScanner / E:<message>         nothing to scan, or a sheet that can't be read
+// A blank line stands between the F and K lines.
 // Sheet format: a line "== ..." starts a sheet; its header row names the boxes of each column ("1X2*");
 // each following line is a row number (0 = the system boxes, 1..16 the matches), then one block of
 // box marks per column, '#' marked and '.' empty. A column with no mark at all is left out.
@@ -69,6 +70,7 @@ static class ScanAndAnalyze
             return 1;
         }
         Console.WriteLine("F:" + file);
+        Console.WriteLine();
         Console.WriteLine("K:" + reply);
         return 0;
     }

@@ -6,7 +6,10 @@ presses its EGU button at start (again on SIGUSR1), which opens a session until 
 RELEASE, checks every form it reads, answers ACK or NACK, and prints each accepted form to
 stdout (its exchanges go to stderr).
 
-Usage: terminal.py PTY_PATH [--no-press]
+Usage: terminal.py PTY_PATH [--no-press] [--busy N]
+
+With --busy N it refuses the first N forms that fit with NACK ("busy"), as a terminal that is busy
+or out of paper does.
 
 The framing (the real protocol is not known; this is the plainest one that carries what the
 program's EGUCommunicator and EGUCommunicator_pre2016 pass): ASCII text lines ending in LF,
@@ -99,10 +102,11 @@ def check(kind, f):
 
 
 class Terminal:
-    def __init__(self, path):
+    def __init__(self, path, busy=0):
         self.fd = os.open(path, os.O_RDWR | os.O_NOCTTY)
         self.session = False
         self.forms = 0
+        self.busy = busy
 
     def send(self, line):
         os.write(self.fd, (line + "\n").encode("ascii"))
@@ -129,6 +133,9 @@ class Terminal:
             self.send("ERR %s no session" % mid)
         else:
             why = check(kind, rest)
+            if not why and self.busy > 0:
+                self.busy -= 1
+                why = "busy"
             if why:
                 self.send("NACK %s %s" % (mid, why))
             else:
@@ -160,7 +167,7 @@ def log(msg):
 if __name__ == "__main__":
     if len(sys.argv) < 2:
         sys.exit(__doc__)
-    t = Terminal(sys.argv[1])
+    t = Terminal(sys.argv[1], int(sys.argv[sys.argv.index("--busy") + 1]) if "--busy" in sys.argv else 0)
     signal.signal(signal.SIGUSR1, t.press)
     if "--no-press" not in sys.argv:
         t.press()
