@@ -227,6 +227,8 @@ public class TotoWindowTests : IDisposable, IClassFixture<TotoWindowTests.AfterA
     {
         seen?.Add(w.Text + "|" + typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm")
             .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(w));
+        // A click that comes before the box is up on the screen is lost: it waits for it to settle, as in Answer.
+        UI.Pump(() => false, 300);
         Click(All(w).OfType<Button>().First(b => b.Text.Replace("&", "") == button), wait: false);
     });
 
