@@ -680,7 +680,6 @@ namespace RalnoTia
             int first = currentForm;
             if (sendCurrentForm())
             {
-                bool acknowledged = false;
                 //Wait
                 for (int i = 0; i < 300; i++)
                 {
@@ -692,7 +691,6 @@ namespace RalnoTia
                         // first to currentForm - 1 (1-based), and each of them is recorded.
                         //success
                         for (int k = first; k < currentForm; k++) formStatus[k] = true;
-                        acknowledged = true;
                         break;
                     }
                     else if (Terminal.NACK == true || Terminal.Error == true)
@@ -706,8 +704,9 @@ namespace RalnoTia
                         break;
                     }
                 }
-                // A refused or unanswered batch is sent again on the next tick.
-                if (!acknowledged) currentForm = first;
+                // A batch missing from formStatus was refused or never answered: it is sent again
+                // on the next tick.
+                if (!formStatus[first]) currentForm = first;
                 System.Threading.Thread.Sleep(250);
             }
 
